@@ -1,0 +1,11 @@
+using PerCederberg.Grammatica.Runtime;
+
+namespace CytaRel.Nodes
+{
+    /// <summary>
+    /// Marker interface; anything implementing it is also accepted where an input is expected.
+    /// </summary>
+    public interface i_LdAnd : i_LdInput
+    {
+    }
+}

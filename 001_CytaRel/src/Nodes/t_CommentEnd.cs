@@ -1,0 +1,48 @@
+using PerCederberg.Grammatica.Runtime;
+
+namespace CytaRel.Nodes {
+    /**
+     * This token class represents tokens of the type 
+     * <CODE>CommentEnd</CODE>. This class is a descendant of
+     * the Token class, and more information about its methods can be
+     * found there.
+     *
+     * <p>This token is defined by the following pattern(s):</p>
+     * <UL>
+     *  <LI>Regular expression pattern, initially matching the
+     *      string <CODE>\*\)</CODE></LI>
+     *  <LI>Literal string pattern, representing the exact text
+     *      <CODE>*)</CODE></LI>
+     * </UL>
+     */
+    public class t_CommentEnd : Token {
+        /**
+         * Creates a new regular expression token.
+         *
+         * @param pattern the token pattern
+         * @param image the matched text
+         * @param line the line number
+         * @param col the column number
+         */
+        public t_CommentEnd(TokenPattern pattern,
+                               string image,
+                               int line,
+                               int col)
+            : base(pattern, image, line, col) {
+        }
+
+        /**
+         * Creates a new copy of this node and all its child nodes. The
+         * copied node will have no parent node assigned.
+         *
+         * @return the copied node
+         */
+        public override Node Clone() {
+            // The copy keeps the original pattern, whether it came from the regular expression or
+            // the literal pattern.
+            var n = new t_CommentEnd(Pattern, Image, StartLine, StartColumn);
+            CloneTo(n);
+            return n;
+        }
+    }
+}

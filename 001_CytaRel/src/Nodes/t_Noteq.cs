@@ -1,0 +1,35 @@
+using PerCederberg.Grammatica.Runtime;
+
+namespace CytaRel.Nodes {
+    /**
+	 * A token node class.
+	 */
+	public class t_Noteq: Token, i_Comparison_S0_S0 {
+
+		/**
+		 * Creates a new token node from the specified token pattern.
+		 * 
+		 * @param pattern      the pattern that matched the token
+		 */
+		public t_Noteq(TokenPattern pattern, string image, int line, int col)
+			: base(pattern, image, line, col) {
+		}
+		
+		/**
+		 * Returns a copy of this node. The copy will not have any 
+		 * child nodes or any parent node, but all token values (i.e.
+		 * the beginning and ending location) will be transferred.
+		 *
+		 * @return a copy of this node
+		 */
+		public override Node Clone() {
+			t_Noteq  copy;
+			
+			// Token for the not-equal operator, usable as a comparison operator. The clone keeps
+			// the pattern, image and position.
+			copy = new t_Noteq(Pattern, Image, StartLine, StartColumn);
+			CloneTo(copy);
+			return copy;
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace CytaRel
+{
+    /// <summary>
+    /// Ordered from least to most severe, so comparing the underlying integers orders the levels.
+    /// </summary>
+    public enum Severity
+    {
+    Remark,
+    Manual,
+    Warning,
+    Error,
+    System_Error,
+    }
+}
