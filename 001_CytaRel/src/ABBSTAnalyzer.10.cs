@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PerCederberg.Grammatica.Runtime;
-using ABBSTLib;
 using CytaRel.Nodes;
 namespace CytaRel
 {
@@ -662,7 +661,7 @@ namespace CytaRel
         /// Values of parameters used in the representation of a message.
         /// </param>
         public void addMessage(string id, PerCederberg.Grammatica.Runtime.INode node,
-            object[] data)
+            params object[] data)
         {            
             RulesAnalyzerMessage message = null;
             if (Problem.problems.ContainsKey(id))

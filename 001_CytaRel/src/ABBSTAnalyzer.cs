@@ -11,7 +11,7 @@ namespace CytaRel
     /// creates is a node class chosen by pattern id, and for some patterns also by the index of the
     /// matched alternative, so later rule checks can dispatch on node type.
     /// </summary>
-    public abstract class ABBSTAnalyzer : Analyzer
+    public abstract partial class ABBSTAnalyzer : Analyzer
     {
 
         /// <summary>

@@ -1,5 +1,4 @@
 using PerCederberg.Grammatica.Runtime;
-using PerCederberg.Grammatica.Runtime.Ast;
 
 namespace CytaRel
 {

@@ -4,7 +4,6 @@
  */
 
 using PerCederberg.Grammatica.Runtime;
-using PerCederberg.Grammatica.Runtime.Analyzer;
 
 namespace CytaRel {
     /**

@@ -324,7 +324,7 @@ namespace CytaRel {
                     }
                     // Indent is written lazily before the first non-whitespace token of a line, so
                     // whitespace tokens do not trigger it.
-                    if (this.justAfterNewline && (nodeToken.Id != (int)ABBSTConstants.SW))
+                    if (this.justAfterNewline && (nodeToken.Id != (int)ABBSTConstants.WHITESPACE))
                     {
                         result.Append(this.indent);
                         this.wordEndsWithChar = false;
@@ -400,7 +400,7 @@ namespace CytaRel {
 
                 if (this.isMultiLine)
                 {
-                    if (nodeToken.Id != (int)ABBSTConstants.SW)
+                    if (nodeToken.Id != (int)ABBSTConstants.WHITESPACE)
                     {
                         this.justAfterNewline = false;
                     }

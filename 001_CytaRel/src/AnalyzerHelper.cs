@@ -525,7 +525,7 @@ namespace CytaRel
             }
             else
             {
-                tokenId = (int)ABBSTConstants.STRING_ELEMENTARY_TYPE_NAME;
+                tokenId = (int)ABBSTConstants.ELEMENTARY_TYPE_NAME;
             }
 
             TokenPattern tp = new TokenPattern(

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PerCederberg.Grammatica.Runtime;
-using PerCederberg.Grammatica.Runtime.Analyzer;
 
 namespace CytaRel {
     namespace Nodes {

@@ -1,13 +1,12 @@
 namespace CytaRel {
     using PerCederberg.Grammatica.Runtime;
-    using PerCederberg.Grammatica.Runtime.RE;
     using CytaRel.Nodes;
     /// <summary>
     /// An abstract class for analyzing node. This class provides empty implementations of the
     /// enter/exit method for the top-down traversal. Override the methods for the node types
     /// of interest.
     /// </summary>
-    public abstract partial class EVTARAAnalyzer : Analyzer {
+    public abstract partial class ABBSTAnalyzer : Analyzer {
         /// <summary>
         /// Returns the node that DefaultExit hands back, cast to the interface of this node type.
         /// If an override returns a node that does not implement that interface, the cast throws

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using PerCederberg.Grammatica.Runtime;
-using PerCederberg.Grammatica.Runtime.SpecializedProduction;
 using CytaRel.Nodes;
 
 namespace CytaRel

@@ -9,7 +9,6 @@ namespace CytaRel
 {
     using PerCederberg.Grammatica.Runtime;
     using CytaRel.Nodes;
-    using CytaRel.Nodes.Visitor;
     
     /// <summary>
     /// Adds a count and a flat list of the parameter assignments in a function block call.

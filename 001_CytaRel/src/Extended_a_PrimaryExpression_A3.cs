@@ -8,7 +8,6 @@ namespace CytaRel
 {
     using PerCederberg.Grammatica.Runtime;
     using CytaRel.Nodes;
-    using CytaRel.Nodes.Visitor;
     
     /// <summary>
     /// Adds a count and a flat list of the parameter assignments for alternative 3 of

@@ -8,7 +8,6 @@ namespace CytaRel
 {
     using PerCederberg.Grammatica.Runtime;
     using CytaRel.Nodes;
-    using CytaRel.Nodes.Visitor;
     
     /// <summary>
     /// Adds a flat list of every top-level element, the first together with the repeated ones.

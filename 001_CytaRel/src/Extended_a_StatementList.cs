@@ -8,7 +8,6 @@ namespace CytaRel
 {
     using PerCederberg.Grammatica.Runtime;
     using CytaRel.Nodes;
-    using CytaRel.Nodes.Visitor;
     
     /// <summary>
     /// Adds a flat list of every statement, the first statement together with the repeated ones.

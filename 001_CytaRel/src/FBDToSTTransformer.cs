@@ -2,9 +2,6 @@ using CytaRel.Nodes;
 using System;
 using System.Collections.Generic;
 using PerCederberg.Grammatica.Runtime;
-using PerCederberg.Grammatica.Runtime.Analyzer;
-using CytaRel.Nodes.Visitor;
-using PerCederberg.Grammatica.Util;
 
 namespace CytaRel
 {

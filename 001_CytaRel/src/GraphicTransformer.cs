@@ -126,7 +126,7 @@ namespace CytaRel
             Token commentToken = analyzerHelper.MakeToken(ABBSTConstants.SINGLE_BYTE_CHARACTER_STRING, comment);
             commentToken.StartLine = networkStartLine;
 
-            commentAssign = CreateAssignment(name, commentToken);
+            commentAssign = CreateAssignment(name, (i_Expression)commentToken);
             AppendStatement(commentAssign);
 
             result = node;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PerCederberg.Grammatica.Runtime;
-using PerCederberg.Grammatica.Runtime.Analyzer;
 using CytaRel.Nodes;
-using CytaRel.Nodes.Visitor;
 
 namespace CytaRel
 {
@@ -97,26 +95,26 @@ namespace CytaRel
         {
             switch (alt.Pattern.Id)
             {
-                case (int)ABBSTConstants.Start: return new Extended_a_Start(alt);
-                case (int)ABBSTConstants.SubscriptList: return new Extended_a_SubscriptList(alt);
-                case (int)ABBSTConstants.SymbolicVariable: return new Extended_a_SymbolicVariable(alt);
-                case (int)ABBSTConstants.VarList: return new Extended_a_VarList(alt);
+                case (int)ABBSTConstants.START: return new Extended_a_Start(alt);
+                case (int)ABBSTConstants.SUBSCRIPT_LIST: return new Extended_a_SubscriptList(alt);
+                case (int)ABBSTConstants.SYMBOLIC_VARIABLE: return new Extended_a_SymbolicVariable(alt);
+                case (int)ABBSTConstants.VAR_LIST: return new Extended_a_VarList(alt);
 
-                case (int)ABBSTConstants.StructureSpecification: return new Extended_a_StructureSpecification(alt);
-                case (int)ABBSTConstants.ArraySpecification: return new Extended_a_ArraySpecification(alt);
-                case (int)ABBSTConstants.ArrayInitialization: return new Extended_a_ArrayInitialization(alt);
-                case (int)ABBSTConstants.EnumeratedSpecification: return new Extended_a_EnumeratedSpecification(alt);
+                case (int)ABBSTConstants.STRUCTURE_SPECIFICATION: return new Extended_a_StructureSpecification(alt);
+                case (int)ABBSTConstants.ARRAY_SPECIFICATION: return new Extended_a_ArraySpecification(alt);
+                case (int)ABBSTConstants.ARRAY_INITIALIZATION: return new Extended_a_ArrayInitialization(alt);
+                case (int)ABBSTConstants.ENUMERATED_SPECIFICATION: return new Extended_a_EnumeratedSpecification(alt);
 
-                case (int)ABBSTConstants.StatementList: return new Extended_a_StatementList(alt);
-                case (int)ABBSTConstants.FbInvocation: return new Extended_a_FbInvocation(alt);
+                case (int)ABBSTConstants.STATEMENT_LIST: return new Extended_a_StatementList(alt);
+                case (int)ABBSTConstants.FB_INVOCATION: return new Extended_a_FbInvocation(alt);
 
-                case (int)ABBSTConstants.PrimaryExpression: {
+                case (int)ABBSTConstants.PRIMARY_EXPRESSION: {
                         if (alt.Pattern.GetAlternativeIndex(alt) == 3) return new Extended_a_PrimaryExpression_A3(alt);
                         else break;
                     }
-                case (int)ABBSTConstants.Expression: return new Extended_a_Expression(alt);
-                case (int)ABBSTConstants.Comparison: return new Extended_a_Comparison(alt);
-                case (int)ABBSTConstants.EquExpression: return new Extended_a_EquExpression(alt);
+                case (int)ABBSTConstants.EXPRESSION: return new Extended_a_Expression(alt);
+                case (int)ABBSTConstants.COMPARISON: return new Extended_a_Comparison(alt);
+                case (int)ABBSTConstants.EQU_EXPRESSION: return new Extended_a_EquExpression(alt);
 
                 default: break;
             }
@@ -133,43 +131,37 @@ namespace CytaRel
         }
         
         /// <summary>
-        /// The ordered variable-initialisation token pattern is disabled inside program, function
-        /// block and function declarations and enabled again on exit. Each Enter therefore needs
-        /// its matching Exit to restore the tokenizer.
+        /// Program, function block and function declarations are handed on to the base hooks; no
+        /// token pattern is switched around them (the grammar has no ordered variable-initialisation
+        /// pattern).
         /// </summary>
         public override i_ProgramDeclaration Enter(a_ProgramDeclaration node)
         {
-            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.OrderedVarInit, false);
             return base.Enter(node);
         }
 
         public override i_ProgramDeclaration Exit(a_ProgramDeclaration node)
         {
-            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.OrderedVarInit, true);
             return base.Exit(node);
         }
 
         public override i_FunctionBlockDeclaration Enter(a_FunctionBlockDeclaration node)
         {
-            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.OrderedVarInit, false);
             return base.Enter(node);
         }
 
         public override i_FunctionBlockDeclaration Exit(a_FunctionBlockDeclaration node)
         {
-            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.OrderedVarInit, true);
             return base.Exit(node);
         }
 
         public override i_FunctionDeclaration Enter(a_FunctionDeclaration node)
         {
-            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.OrderedVarInit, false);
             return base.Enter(node);
         }
 
         public override i_FunctionDeclaration Exit(a_FunctionDeclaration node)
         {
-            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.OrderedVarInit, true);
             return base.Exit(node);
         }
 

@@ -1,6 +1,6 @@
 namespace CytaRel
 {
-	public class ProgressReporter : System.Windows.Forms.Form
+	public class ProgressReporter : System.Windows.Forms.Form, IProgressReporter
 	{
 		/// <summary>
 		/// Presumably the number of parsed lines between progress reports.

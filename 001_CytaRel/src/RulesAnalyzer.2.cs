@@ -403,7 +403,7 @@ namespace CytaRel {
 		/// Bit string literals count as integers. Unary wrappers are looked through, so -5 is
 		/// recognised as an integer literal.
 		/// </summary>
-		static bool IsIntegerLiteral(i_Expression node) {
+		bool IsIntegerLiteral(i_Expression node) {
 			if (node is a_UnaryExpression) {
 				return (IsIntegerLiteral(((a_UnaryExpression)node).PrimaryExpression));
 			}

@@ -428,7 +428,7 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer {
                 if (((this.lastPOUName != null) 
                             && (this.globalSymbolTable.ContainsKey(this.lastPOUName) 
                             && this.globalSymbolTable[this.lastPOUName].localSymbols.ContainsKey(argSymbolName)))) {
-                    POUTableElement lastPOUSymbol = this.globalSymbolTable[this.lastPOUName].localSymbols[argSymbolName];
+                    SymbolTableElement lastPOUSymbol = this.globalSymbolTable[this.lastPOUName].localSymbols[argSymbolName];
                     {
                         Node lastPOUDecl = lastPOUSymbol.symbol;
                         // M0340b: taking the address of a local whose declaration class is

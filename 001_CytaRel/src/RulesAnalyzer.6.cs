@@ -221,7 +221,7 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer
     /// recursively. A null child matches only another null child. node2 is cast to Token without a
     /// check, so it relies on equal Ids implying the same node kind.
     /// </summary>
-    public static bool IsSameTree(INode node1, INode node2)
+    public bool IsSameTree(INode node1, INode node2)
     {
         if (node1.Id != node2.Id)
         {
@@ -277,7 +277,7 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer
             return false;
         }
 
-        if (RulesAnalyzer.IsSameTree(node1, node2))
+        if (IsSameTree(node1, node2))
         {
             return true;
         }
@@ -308,6 +308,7 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer
 
 	private enum ParamDirection
 	{
+		None,
 		IN,
 		OUT,
 		INOUT

@@ -5,6 +5,7 @@ namespace CytaRel
     /// </summary>
     public enum Severity
     {
+    Style,
     Remark,
     Manual,
     Warning,

@@ -144,7 +144,7 @@ namespace CytaRel.Nodes {
         return n;
       }
     }
-    public a_Comparison_S0 Comparison_S0Direct(int index) {
+    public a_Comparison_S0 Comparison_S0Direct(int index = 0) {
       if (elementIndices[1] + index < elementIndices[2]) {
         return (a_Comparison_S0)GetChildAt(elementIndices[1] + index);
       }

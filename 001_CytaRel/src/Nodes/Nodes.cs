@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using PerCederberg.Grammatica.Runtime;
-using PerCederberg.Grammatica.Runtime.Ast;
 
 namespace CytaRel.Nodes
 {

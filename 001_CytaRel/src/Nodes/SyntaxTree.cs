@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using PerCederberg.Grammatica.Runtime;
-using PerCederberg.Grammatica.Runtime.Ast;
 
 namespace CytaRel.Nodes
 {

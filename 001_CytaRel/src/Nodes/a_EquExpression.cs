@@ -78,7 +78,7 @@ namespace CytaRel.Nodes {
         /// Uses the same bounds check as EquExpression_S0, but with a concrete cast that throws on
         /// other implementers.
         /// </summary>
-        public a_EquExpression_S0 EquExpression_S0Direct(int index)
+        public a_EquExpression_S0 EquExpression_S0Direct(int index = 0)
         {
             if (this.elementIndices[1] + index < this.elementIndices[2])
                 return (a_EquExpression_S0)this.GetChildAt(this.elementIndices[1] + index);

@@ -4,7 +4,6 @@
  */
 
 using PerCederberg.Grammatica.Runtime;
-using CytaRel.Nodes.Visitor;
 
 namespace CytaRel.Nodes {
     public class a_Start : SpecializedProduction, i_Start {

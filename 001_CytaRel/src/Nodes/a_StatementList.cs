@@ -4,7 +4,6 @@
  */
 
 using PerCederberg.Grammatica.Runtime;
-using CytaRel.Nodes.Visitor;
 
 namespace CytaRel.Nodes {
     public class a_StatementList : SpecializedProduction, i_StatementList, i_FunctionBody, i_FunctionBlockBody {

@@ -22,7 +22,9 @@ namespace SCAGUI
             connectorDistance = 17,
             triangleSize = 8,
             minBoxWidth = 45,
-            networkMargin = 10;
+            networkMargin = 10,
+            fbdLineHeight = 17,
+            fbdComplexConnectorWidth = 15;
 
         /// <summary>
         /// Shared by all drawing code and never disposed, so callers must not dispose it.

@@ -169,7 +169,7 @@ namespace SCAGUI {
 			// The label is measured once at construction, which gives it a DrawingData that
 			// FbdReturn Exit reads for its width. It is static, so the most recently built sizer
 			// sets it.
-			returnLabel = (t_Identifier) new AnalyzerHelper(Parser).MakeToken(ABBSTConstants.t_Identifier, "Return");
+			returnLabel = (t_Identifier) new AnalyzerHelper(Parser).MakeToken(ABBSTConstants.IDENTIFIER, "Return");
 			Analyze(returnLabel);
 		}
 

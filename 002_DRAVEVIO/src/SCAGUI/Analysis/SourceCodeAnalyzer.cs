@@ -52,6 +52,11 @@ namespace SCAGUI.Analysis
             get { return _rootAstNode; }
         }
 
+        /// <summary>
+        /// The parser of the last analysis; FBDSizer needs it to size a diagram for display.
+        /// </summary>
+        public Parser Parser { get; private set; }
+
         private void SetupProblems()
         {
             foreach (CytaRel.Problem problem in CytaRel.Problem.problems.Values)
@@ -102,6 +107,7 @@ namespace SCAGUI.Analysis
             // Lines are joined with "\n" only, because PrepareText has already normalised every
             // line ending.
             CytaRel.ExtendedABBSTParser parser = new CytaRel.ExtendedABBSTParser(new StringReader(string.Join("\n", _sourceCode)), logger);
+            Parser = parser;
             INode root = parser.Parse(2001);
 
             // LOC is read straight after parsing, before later stages rewrite the tree, and it

@@ -55,11 +55,16 @@ namespace DRAVEVIO.SCA.Reporting
             {
                 if (IncludeMessage(msg))
                 {
-                    report.AppendLine((msg.ToString()));
+                    AppendMessage(report, msg);
                 }
             }
 
             return report.ToString();
+        }
+
+        protected virtual void AppendMessage(StringBuilder report, RulesAnalyzerMessage msg)
+        {
+            report.AppendLine((msg.ToString()));
         }
     }
 

@@ -1,0 +1,11 @@
+using PerCederberg.Grammatica.Runtime;
+
+namespace CytaRel.Nodes
+{
+    /// <summary>
+    /// Marker interface that groups the node types usable in this grammar position.
+    /// </summary>
+    public interface i_EquExpression : i_Comparison
+    {
+    }
+}
