@@ -731,7 +731,6 @@ namespace PerCederberg.Grammatica.Runtime
             private readonly Dictionary<string, int> index = new Dictionary<string, int>();
             private readonly int[] mark;
             private int markStamp;
-            private readonly object sync = new object();
 
             public Dfa(Nfa nfa)
             {
@@ -857,7 +856,6 @@ namespace PerCederberg.Grammatica.Runtime
 
             public int Match(string text, int start)
             {
-                lock (sync)
                 {
                     if (stateSets.Count > MaxStates)
                     {

@@ -127,6 +127,18 @@ namespace PerCederberg.Grammatica.Runtime
         public abstract int EndLine { get; }
         public abstract int EndColumn { get; }
 
+        internal virtual void GetStart(out int line, out int column)
+        {
+            line = StartLine;
+            column = StartColumn;
+        }
+
+        internal virtual void GetEnd(out int line, out int column)
+        {
+            line = EndLine;
+            column = EndColumn;
+        }
+
         /// <summary>
         /// Deep copy: node classes create an instance of their own type and call CloneTo.
         /// </summary>

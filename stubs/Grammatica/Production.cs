@@ -148,19 +148,16 @@ namespace PerCederberg.Grammatica.Runtime
         }
 
         /// <summary>
-        /// Start position: the value set by hand, else the first child with a known (&gt; 0) line,
-        /// else 0.
+        /// Start position: the value set by hand, else that of the first child with a known
+        /// (&gt; 0) line, else 0.
         /// </summary>
         public override int StartLine
         {
             get
             {
-                if (startLine > 0)
-                {
-                    return startLine;
-                }
-                Node first = FirstPositioned();
-                return first == null ? 0 : first.StartLine;
+                int line, column;
+                GetStart(out line, out column);
+                return line;
             }
             set { startLine = value; }
         }
@@ -169,16 +166,9 @@ namespace PerCederberg.Grammatica.Runtime
         {
             get
             {
-                if (startColumn > 0)
-                {
-                    return startColumn;
-                }
-                if (startLine > 0)
-                {
-                    return 0;
-                }
-                Node first = FirstPositioned();
-                return first == null ? 0 : first.StartColumn;
+                int line, column;
+                GetStart(out line, out column);
+                return column;
             }
             set { startColumn = value; }
         }
@@ -190,8 +180,9 @@ namespace PerCederberg.Grammatica.Runtime
         {
             get
             {
-                Node last = LastPositioned();
-                return last == null ? StartLine : last.EndLine;
+                int line, column;
+                GetEnd(out line, out column);
+                return line;
             }
         }
 
@@ -199,35 +190,73 @@ namespace PerCederberg.Grammatica.Runtime
         {
             get
             {
-                Node last = LastPositioned();
-                return last == null ? StartColumn : last.EndColumn;
+                int line, column;
+                GetEnd(out line, out column);
+                return column;
             }
         }
 
-        private Node FirstPositioned()
+        internal override void GetStart(out int line, out int column)
+        {
+            if (startLine > 0 || startColumn > 0)
+            {
+                line = startLine;
+                column = startColumn;
+                if (line > 0 && column > 0)
+                {
+                    return;
+                }
+                // Only one of them set by hand: the other comes from the children.
+                int l, c;
+                ChildStart(out l, out c);
+                if (line <= 0)
+                {
+                    line = l;
+                }
+                if (column <= 0)
+                {
+                    column = c;
+                }
+                return;
+            }
+            ChildStart(out line, out column);
+        }
+
+        private void ChildStart(out int line, out int column)
         {
             for (int i = 0; i < childList.Count; i++)
             {
                 Node c = childList[i];
-                if (c != null && c.StartLine > 0)
+                if (c == null)
                 {
-                    return c;
+                    continue;
+                }
+                c.GetStart(out line, out column);
+                if (line > 0)
+                {
+                    return;
                 }
             }
-            return null;
+            line = 0;
+            column = 0;
         }
 
-        private Node LastPositioned()
+        internal override void GetEnd(out int line, out int column)
         {
             for (int i = childList.Count - 1; i >= 0; i--)
             {
                 Node c = childList[i];
-                if (c != null && c.EndLine > 0)
+                if (c == null)
                 {
-                    return c;
+                    continue;
+                }
+                c.GetEnd(out line, out column);
+                if (line > 0)
+                {
+                    return;
                 }
             }
-            return null;
+            GetStart(out line, out column);
         }
 
         public override Node Clone()

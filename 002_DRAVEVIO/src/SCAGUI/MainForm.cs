@@ -71,10 +71,7 @@ namespace SCAGUI
             var optionsMenu = new ToolStripMenuItem("&Options");
             optionsMenu.DropDownItems.AddRange(new ToolStripItem[] { showOnlyErrorsItem, excludeGeneratedItem, sortMenu });
             foreach (SortOrder order in Enum.GetValues(typeof(SortOrder)))
-            {
-                SortOrder o = order;
-                sortMenu.DropDownItems.Add(new ToolStripMenuItem(o.ToString(), null, (s, e) => SetSortOrder(o)) { Tag = o, Checked = o == sortOrder });
-            }
+                sortMenu.DropDownItems.Add(new ToolStripMenuItem(order.ToString(), null, (s, e) => SetSortOrder(order)) { Tag = order, Checked = order == sortOrder });
             excludeGeneratedItem.Checked = UserSettings.Default.excludeGeneratedFunctions;
             showOnlyErrorsItem.CheckedChanged += (s, e) => Reanalyze();
             excludeGeneratedItem.CheckedChanged += (s, e) =>
@@ -102,22 +99,22 @@ namespace SCAGUI
                     findingsList.SelectedIndex = index;
             };
 
-            view = Split(Orientation.Vertical, sourceBox, diagramPanel, 420);
+            view = Split(Orientation.Vertical, sourceBox, diagramPanel, 45);
             view.Panel2Collapsed = true;
             Controls.Add(Split(Orientation.Horizontal,
-                Split(Orientation.Vertical, elementTree, view, 230),
-                Split(Orientation.Horizontal, Split(Orientation.Vertical, findingsList, detailsBox, 700), progressList, 180),
-                430));
+                Split(Orientation.Vertical, elementTree, view, 22),
+                Split(Orientation.Horizontal, Split(Orientation.Vertical, findingsList, detailsBox, 62), progressList, 65),
+                58));
             Controls.Add(menu);
         }
 
         /// <summary>
-        /// A split with a fixed first panel of the given size; the second panel takes what is left.
+        /// A split whose first panel takes the given percentage of it, also when resized.
         /// </summary>
-        private static SplitContainer Split(Orientation orientation, Control first, Control second, int firstSize)
+        private static SplitContainer Split(Orientation orientation, Control first, Control second, int percent)
         {
-            var split = new SplitContainer { Orientation = orientation, Size = new Size(2000, 2000), FixedPanel = FixedPanel.Panel1 };
-            split.SplitterDistance = firstSize;
+            var split = new SplitContainer { Orientation = orientation, Size = new Size(1000, 1000) };
+            split.SplitterDistance = percent * 10;
             split.Panel1.Controls.Add(first);
             split.Panel2.Controls.Add(second);
             split.Dock = DockStyle.Fill;
@@ -201,10 +198,7 @@ namespace SCAGUI
             fileMenu.DropDownItems.Add("&Open...", null, (s, e) => ChooseFile());
             fileMenu.DropDownItems.Add(new ToolStripSeparator());
             foreach (string file in Copy(UserSettings.Default.recentFileNames))
-            {
-                string path = file;
-                fileMenu.DropDownItems.Add(path, null, (s, e) => OpenFile(path));
-            }
+                fileMenu.DropDownItems.Add(file, null, (s, e) => OpenFile(file));
             if (fileMenu.DropDownItems.Count > 2)
                 fileMenu.DropDownItems.Add(new ToolStripSeparator());
             fileMenu.DropDownItems.Add("E&xit", null, (s, e) => Close());
@@ -481,7 +475,7 @@ namespace SCAGUI
             using (var back = new SolidBrush(selected ? SystemColors.Highlight : msg.problem.background))
                 e.Graphics.FillRectangle(back, e.Bounds);
             TextRenderer.DrawText(e.Graphics, msg.ToString(), e.Font, e.Bounds,
-                selected ? SystemColors.HighlightText : msg.problem.foreground, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+                selected ? SystemColors.HighlightText : msg.problem.foreground, TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
             if (GroupOf(msg) == Group.B && (e.Index == 0 || GroupOf((RulesAnalyzerMessage)findingsList.Items[e.Index - 1]) == Group.A))
                 e.Graphics.DrawLine(Pens.Gray, e.Bounds.Left, e.Bounds.Top, e.Bounds.Right, e.Bounds.Top);
         }
@@ -500,7 +494,9 @@ namespace SCAGUI
             public Element(INode node)
             {
                 Node = node;
-                StartLine = RulesAnalyzerMessage.GetStartLine(node);
+                // update() gives libraries and pragmas no lines, and GetStartLine would skip
+                // their only line.
+                StartLine = node.Id == 2003 || node.Id == 2004 ? node.StartLine : RulesAnalyzerMessage.GetStartLine(node);
                 EndLine = node.EndLine;
                 switch (node.Id)
                 {

@@ -13,7 +13,11 @@ namespace SCAGUI
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm(args.Length > 0 ? args[0] : null));
+            var form = new MainForm(args.Length > 0 ? args[0] : null);
+            // An exception in an event handler or in painting is listed in the progress area and
+            // the window stays usable.
+            Application.ThreadException += (s, e) => form.addMessage("Error: " + e.Exception.GetType().Name + ": " + e.Exception.Message);
+            Application.Run(form);
         }
     }
 }
