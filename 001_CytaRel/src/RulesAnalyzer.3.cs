@@ -59,18 +59,18 @@ namespace CytaRel
             i_Expression rhs;
             ParamDirection direction;
             GetParamAssignDetails(typeSpec, node, out lhs, out rhs, out direction);
-            // When GetParamAssignDetails reports no direction, none of the write checks run.
-            // Otherwise rhs is treated as the written variable and lhs as its declared pointer
+            // An input is only read, so none of the write checks run for it. For an output or an
+            // in-out, rhs is treated as the written variable and lhs as its declared pointer
             // target.
-            if (direction != ParamDirection.None)
+            if (direction != ParamDirection.IN)
                 CheckPointerAssignment((i_Variable)rhs, lhs, node);
-            if (direction != ParamDirection.None)
+            if (direction != ParamDirection.IN)
                 CheckWritingToStateVariables((i_Variable)rhs, node);
-            if (direction != ParamDirection.None)
+            if (direction != ParamDirection.IN)
                 CheckWritingToGlobals((i_Variable)rhs);
-            if (direction != ParamDirection.None)
+            if (direction != ParamDirection.IN)
                 CheckWritingToOutputs((i_Variable)rhs, node);
-            if (direction != ParamDirection.None)
+            if (direction != ParamDirection.IN)
                 CheckSafetyVsNonSafety((i_Variable)rhs);
         }
 

@@ -308,7 +308,6 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer
 
 	private enum ParamDirection
 	{
-		None,
 		IN,
 		OUT,
 		INOUT

@@ -17,6 +17,13 @@ namespace SCAGUI
 				INode errorLocation;
 				int networkNumber;
 
+				/// <summary>
+				/// A network carries its NetworkStart before its DrawingData, as FBDSizer leaves it.
+				/// </summary>
+				private static DrawingData DataOf(INode node) {
+						return (DrawingData)node.Values[node.Values[0] is NetworkStart ? 1 : 0];
+				}
+
 				public FBDPainter(Graphics g, FBDControl control, INode errorLocation) {
 						this.g = g;
 						this.control = control;
@@ -31,7 +38,7 @@ namespace SCAGUI
 						networkNumber = 0;
 						INode result = base.Analyze(node);
 						if (errorLocation != null) {
-								DrawingData data = (DrawingData)errorLocation.Values[0];
+								DrawingData data = DataOf(errorLocation);
 								// A node with no own size (a zero width or height) is framed by
 								// its total size instead, so containers without a box of their own
 								// still get a visible outline.
@@ -135,7 +142,7 @@ namespace SCAGUI
 				private void PositionFlushLeft(INode node, string image) {
 						if (node.Values.Count > 0 && node.Parent != null && node.Parent.Values.Count > 0) {
 								DrawingData data = (DrawingData)node.Values[0];
-								DrawingData parentData = (DrawingData)node.Parent.Values[0];
+								DrawingData parentData = DataOf(node.Parent);
 								data.ownPosition.X = parentData.ownPosition.X + parentData.ownSize.Width;
 						}
 				}
@@ -143,7 +150,7 @@ namespace SCAGUI
 				private void PositionCentered(INode node, string image) {
 						if (node.Values.Count > 0 && node.Parent != null && node.Parent.Values.Count > 0) {
 								DrawingData data = (DrawingData)node.Values[0];
-								DrawingData parentData = (DrawingData)node.Parent.Values[0];
+								DrawingData parentData = DataOf(node.Parent);
 								// The centre is taken over the box body only, skipping the
 								// connector strip on its left. Example: X=100, connector 10, width
 								// 90 gives a centre of 100+10+40=150.
@@ -155,7 +162,7 @@ namespace SCAGUI
 				private void PositionFlushRight(INode node, string image) {
 						if (node.Values.Count > 0 && node.Parent != null && node.Parent.Values.Count > 0) {
 								DrawingData data = (DrawingData)node.Values[0];
-								DrawingData parentData = (DrawingData)node.Parent.Values[0];
+								DrawingData parentData = DataOf(node.Parent);
 								// Places the node so its right edge meets the parent's left edge.
 								// Example: parent X=200 and width 60 give X=140.
 								data.ownPosition.X = parentData.ownPosition.X - data.ownSize.Width;
@@ -235,7 +242,7 @@ namespace SCAGUI
 				public override i_FbdOutput Enter(a_FbdOutput node) {
 						if (node.Values.Count > 0 && node.Parent != null && node.Parent.Values.Count > 0) {
 								DrawingData data = (DrawingData)node.Values[0];
-								DrawingData parentData = (DrawingData)node.Parent.Values[0];
+								DrawingData parentData = DataOf(node.Parent);
 								data.ownPosition.X = parentData.ownPosition.X + parentData.ownSize.Width;
 						}
 						return base.Enter(node);
@@ -263,7 +270,7 @@ namespace SCAGUI
 				}
 
 				public override i_FbdNetwork Exit(a_FbdNetwork node) {
-						DrawingData data = (DrawingData)node.Values[0];
+						DrawingData data = DataOf(node);
 						int y = data.ownPosition.Y;
 						int height = data.totalSize.Height;
 						networkNumber++;
@@ -311,7 +318,7 @@ namespace SCAGUI
 				public override i_FbdOutputs Enter(a_FbdOutputs node) {
 						if (node.Values.Count > 0 && node.Parent != null && node.Parent.Values.Count > 0) {
 								DrawingData data = (DrawingData)node.Values[0];
-								DrawingData parentData = (DrawingData)node.Parent.Values[0];
+								DrawingData parentData = DataOf(node.Parent);
 								data.ownPosition.X = parentData.ownPosition.X + parentData.ownSize.Width;
 						}
 						return base.Enter(node);
@@ -341,7 +348,7 @@ namespace SCAGUI
 				private void PositionInput(i_FbdInput node, INode rhs) {
 						if (node.Values.Count > 0 && node.Parent != null && node.Parent.Values.Count > 0) {
 								DrawingData data = (DrawingData)node.Values[0];
-								DrawingData parentData = (DrawingData)node.Parent.Values[0];
+								DrawingData parentData = DataOf(node.Parent);
 								if (node.Parent is a_FbdNetwork) {
 										// Top-level inputs sit at a left margin of 50 plus 10.
 										// They are indented by the width their upstream inputs
@@ -371,7 +378,7 @@ namespace SCAGUI
 				public override i_FbdBoxTail Enter(a_FbdBoxTail node) {
 						if (node.Values.Count > 0 && node.Parent != null && node.Parent.Values.Count > 0) {
 								DrawingData data = (DrawingData)node.Values[0];
-								DrawingData parentData = (DrawingData)node.Parent.Values[0];
+								DrawingData parentData = DataOf(node.Parent);
 								data.ownPosition.X = parentData.ownPosition.X; // position flush left
 						}
 						return base.Enter(node);
