@@ -565,7 +565,9 @@ namespace CytaRel {
             alt.AddToken((int) ABBSTConstants.COLON, 1, 1);
             alt.AddProduction((int) ABBSTConstants.TYPE_SPEC, 1, 1);
             alt.AddProduction((int) ABBSTConstants.VAR_DECLARATIONS, 0, -1);
-            alt.AddProduction((int) ABBSTConstants.FUNCTION_BODY, 1, 1);
+            // Body optional: an export writes nothing for an empty body, and the
+            // node getters (a_*Declaration.FunctionBody/FunctionBlockBody) return null when absent.
+            alt.AddProduction((int) ABBSTConstants.FUNCTION_BODY, 0, 1);
             alt.AddToken((int) ABBSTConstants.STRING_END_FUNCTION, 1, 1);
             pattern.AddAlternative(alt);
             AddPattern(pattern);
@@ -609,7 +611,7 @@ namespace CytaRel {
             alt.AddProduction((int) ABBSTConstants.FUNCTION_BLOCK_DECLARATION34, 1, 1);
             alt.AddToken((int) ABBSTConstants.IDENTIFIER, 1, 1);
             alt.AddProduction((int) ABBSTConstants.VAR_DECLARATIONS, 0, -1);
-            alt.AddProduction((int) ABBSTConstants.FUNCTION_BLOCK_BODY, 1, 1);
+            alt.AddProduction((int) ABBSTConstants.FUNCTION_BLOCK_BODY, 0, 1);   // optional, as FUNCTION_BODY
             alt.AddToken((int) ABBSTConstants.STRING_END_FUNCTION_BLOCK, 1, 1);
             pattern.AddAlternative(alt);
             AddPattern(pattern);
@@ -633,7 +635,7 @@ namespace CytaRel {
             alt.AddToken((int) ABBSTConstants.STRING_PROGRAM, 1, 1);
             alt.AddToken((int) ABBSTConstants.IDENTIFIER, 1, 1);
             alt.AddProduction((int) ABBSTConstants.VAR_DECLARATIONS, 0, -1);
-            alt.AddProduction((int) ABBSTConstants.FUNCTION_BLOCK_BODY, 1, 1);
+            alt.AddProduction((int) ABBSTConstants.FUNCTION_BLOCK_BODY, 0, 1);   // optional, as FUNCTION_BODY
             alt.AddToken((int) ABBSTConstants.STRING_END_PROGRAM, 1, 1);
             pattern.AddAlternative(alt);
             AddPattern(pattern);
@@ -645,7 +647,7 @@ namespace CytaRel {
             alt.AddToken((int) ABBSTConstants.IDENTIFIER, 1, 1);
             alt.AddToken((int) ABBSTConstants.COLON, 1, 1);
             alt.AddProduction((int) ABBSTConstants.VAR_DECLARATIONS, 0, -1);
-            alt.AddProduction((int) ABBSTConstants.FUNCTION_BLOCK_BODY, 1, 1);
+            alt.AddProduction((int) ABBSTConstants.FUNCTION_BLOCK_BODY, 0, 1);   // optional, as FUNCTION_BODY
             alt.AddToken((int) ABBSTConstants.STRING_END_ACTION, 1, 1);
             pattern.AddAlternative(alt);
             AddPattern(pattern);

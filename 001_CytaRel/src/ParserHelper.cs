@@ -131,37 +131,44 @@ namespace CytaRel
         }
         
         /// <summary>
-        /// Program, function block and function declarations are handed on to the base hooks; no
-        /// token pattern is switched around them (the grammar has no ordered variable-initialisation
-        /// pattern).
+        /// Inside program, function block and function declarations PRAGMA_START is disabled, so
+        /// the export's "(* @END_DECLARATION := '0' *)" between declarations and body lexes as a
+        /// comment (no POU rule has a pragma slot; RulesAnalyzerMessage.GetStartLine looks for
+        /// that comment).
         /// </summary>
         public override i_ProgramDeclaration Enter(a_ProgramDeclaration node)
         {
+            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.PRAGMA_START, false);
             return base.Enter(node);
         }
 
         public override i_ProgramDeclaration Exit(a_ProgramDeclaration node)
         {
+            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.PRAGMA_START, true);
             return base.Exit(node);
         }
 
         public override i_FunctionBlockDeclaration Enter(a_FunctionBlockDeclaration node)
         {
+            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.PRAGMA_START, false);
             return base.Enter(node);
         }
 
         public override i_FunctionBlockDeclaration Exit(a_FunctionBlockDeclaration node)
         {
+            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.PRAGMA_START, true);
             return base.Exit(node);
         }
 
         public override i_FunctionDeclaration Enter(a_FunctionDeclaration node)
         {
+            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.PRAGMA_START, false);
             return base.Enter(node);
         }
 
         public override i_FunctionDeclaration Exit(a_FunctionDeclaration node)
         {
+            Parser.Tokenizer.SetPatternEnabled((int)ABBSTConstants.PRAGMA_START, true);
             return base.Exit(node);
         }
 
