@@ -37,6 +37,7 @@ namespace SCAGUI
         public readonly ToolStripMenuItem showOnlyErrorsItem = new ToolStripMenuItem("Show only &errors") { CheckOnClick = true };
         public readonly ToolStripMenuItem excludeGeneratedItem = new ToolStripMenuItem("E&xclude generated functions") { CheckOnClick = true };
         public readonly ToolStripMenuItem sortMenu = new ToolStripMenuItem("&Sort by");
+        public readonly ToolStripMenuItem reportsMenu = new ToolStripMenuItem("&Reports") { Enabled = false };
         public readonly TreeView elementTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
         public readonly TextBox sourceBox = new TextBox
         {
@@ -80,8 +81,11 @@ namespace SCAGUI
                 Reanalyze();
             };
             BuildFileMenu();
+            foreach (ReportType type in Enum.GetValues(typeof(ReportType)))
+                if (type != ReportType.Invalid)
+                    reportsMenu.DropDownItems.Add(type.ToString(), null, (s, e) => ChooseReportFile(type));
             var menu = new MenuStrip();
-            menu.Items.AddRange(new ToolStripItem[] { fileMenu, optionsMenu });
+            menu.Items.AddRange(new ToolStripItem[] { fileMenu, optionsMenu, reportsMenu });
             MainMenuStrip = menu;
 
             diagramPanel.Controls.Add(fbdControl);
@@ -259,7 +263,28 @@ namespace SCAGUI
                 Console.Error.WriteLine(ex);
                 addMessage("Analysis failed: " + ex.GetType().Name + ": " + ex.Message);
             }
+            reportsMenu.Enabled = CodeAnalyzer != null && CodeAnalyzer.IsValid;
             FillFindings();
+        }
+
+        private void ChooseReportFile(ReportType type)
+        {
+            using (var dialog = new SaveFileDialog { Filter = "Text files|*.txt|All files|*.*" })
+            {
+                dialog.InitialDirectory = Path.GetDirectoryName(CodeAnalyzer.FilePath);
+                dialog.FileName = Path.GetFileNameWithoutExtension(CodeAnalyzer.FilePath) + " " + type + ".txt";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    SaveReport(type, dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the report of the current analysis, made from the findings as listed, to the file.
+        /// </summary>
+        public void SaveReport(ReportType type, string path)
+        {
+            File.WriteAllText(path, ReportFactory.GetReport(type, CodeAnalyzer, this).Reader.ReadToEnd());
+            addMessage(type + " report written to " + path);
         }
 
         private void Reanalyze()

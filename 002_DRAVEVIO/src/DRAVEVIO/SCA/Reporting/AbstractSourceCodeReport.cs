@@ -110,21 +110,32 @@ namespace DRAVEVIO.SCA.Reporting
 
         private void PrintPouHeader(StringBuilder text, Production astNode)
         {
-            // Takes the third child from the end as the arguments part; assumes these productions
-            // always have at least three children.
-            var argumentsPart = astNode.GetChildAt(astNode.GetChildCount() - 3);
+            // Takes the third child from the end (the fourth for a graphical body) as the
+            // arguments part; assumes these productions always have at least three children.
+            var argumentsPart = astNode.GetChildAt(astNode.GetChildCount() - (IsGraphical(astNode) ? 4 : 3));
             PrintBlock(text, astNode.StartLine, argumentsPart.EndLine);
             text.AppendLine();
         }
 
         private void PrintPouBody(StringBuilder text, Production astNode)
         {
-            // The body block starts at the second-to-last child and runs to the end of the whole
-            // production.
+            // The body block starts at the second-to-last child (a graphical body right after the
+            // header) and runs to the end of the whole production.
             var bodyPart = astNode.GetChildAt(astNode.GetChildCount() - 2);
-            PrintBlock(text, bodyPart.StartLine, astNode.EndLine);
+            int bodyStart = IsGraphical(astNode) ? astNode.GetChildAt(astNode.GetChildCount() - 4).EndLine + 1 : bodyPart.StartLine;
+            PrintBlock(text, bodyStart, astNode.EndLine);
             text.AppendLine();
             text.AppendLine();
+        }
+
+        /// <summary>
+        /// The FBD and LD to ST passes put a declaration block of their own before the statements
+        /// of a graphical body, so its header ends one child earlier and its body follows it, as
+        /// RulesAnalyzerMessage.update counts.
+        /// </summary>
+        private static bool IsGraphical(INode pou)
+        {
+            return pou.Values.Count > 0 && (pou.Values[0] is CytaRel.Nodes.t_FbdStart || pou.Values[0] is CytaRel.Nodes.t_LdStart);
         }
 
         private void PrintCompleteNode(StringBuilder text, Production astNode)
