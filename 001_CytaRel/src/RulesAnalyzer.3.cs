@@ -213,7 +213,8 @@ namespace CytaRel
                 // variable in rule170Table; dereferenced writes checked under E0170c must find
                 // their printed text there.
                 if (n14.Parent.Parent.Id == 2093
-                    && (n14.Parent.Parent.Parent.Id == 2049
+                    && (n14.Parent.Parent.Parent.Id == 2045
+                    || n14.Parent.Parent.Parent.Id == 2049
                     || n14.Parent.Parent.Parent.Id == 2051))
                 {
                     PrintAnalyzer printer = new PrintAnalyzer();
@@ -427,7 +428,7 @@ namespace CytaRel
                 {
                     a_SymbolicVariable_S0_S0_A1 n1 = (a_SymbolicVariable_S0_S0_A1)extendedvar1.SymbolicVariable_S0(i);
                     a_SymbolicVariable_S0_S0_A1 n2 = (a_SymbolicVariable_S0_S0_A1)extendedvar2.SymbolicVariable_S0(i);
-                    if (((t_Identifier)n1.FieldSelector).Image != ((t_Identifier)n2.FieldSelector).Image)
+                    if (((t_Identifier)n1.FieldSelector).Image.ToLower() != ((t_Identifier)n2.FieldSelector).Image.ToLower())
                         return false;
                 }
             }

@@ -95,6 +95,7 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer {
                 this.addUniqueMessage("E0390", node);
             }
         }
+        this.CheckAndEndOpLevel(node);
         return base.Exit(node);
     }
 
@@ -536,12 +537,12 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer {
             this.CheckTypesOfParameterAssignments((i_TypeSpec)variableStatement.Variable.Values[(this.inGraphicalPart ? 1 : 0)], 
                     ((a_VariableStatement_S0_A0)variableStatement.VariableStatement_S0).FbInvocationDirect);
         }
-        // The backward-jump marker is stored at the same graphical-dependent index. The cast below
-        // assumes that only assignment statements carry it.
+        // The backward-jump marker is stored at the same graphical-dependent index. The message
+        // goes on the statement, whose first value holds the jump's place in the diagram.
         int eq_idx = (this.inGraphicalPart ? 1 : 0);
         if ((variableStatement.Values.Count > eq_idx)) {
             if ((variableStatement.Values[eq_idx] is JumpIsBackward)) {
-                this.addUniqueMessage("M0311", ((a_VariableStatement_S0_A2)(variableStatement.VariableStatement_S0)).AssignmentStatementDirect.Expression);
+                this.addUniqueMessage("M0311", variableStatement);
             }
         }
         if (variableStatement.VariableStatement_S0 is a_VariableStatement_S0_A0) {
