@@ -156,9 +156,9 @@ namespace CytaRel
                     // Names compare lower-cased, so jumps match case-insensitively.
                     if (image != null && image.ToLower() == networkName.Image.ToLower())
                     {
+                        // Every pending jump with this name lands here; names are unique per
+                        // diagram.
                         ((JumpIsForward)forwardJump.Values[forwardJump.Values.Count - 1]).target = network;
-                        // Only the first pending jump with this name is resolved per network.
-                        break;
                     }
                 }
             }
