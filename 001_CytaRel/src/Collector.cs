@@ -191,7 +191,7 @@ namespace CytaRel {
         /// <summary>
         /// The scope is chosen by parser state. Struct members go under the current type, globals
         /// under the global table, and everything else under the current POU. A duplicate name in a
-        /// scope is kept out. It is reported once and referenced back to the owning entry.
+        /// scope is kept out. It is reported once and referenced back to the entry that already holds the name.
         /// </summary>
         private void EnterSymbol(string image, Node symbol, string typeName, i_TypeSpec typeSpec, SymbolKind kind, bool isFromLibrary) {
             // An explicit type name wins. Otherwise one is derived from the type spec, which may
@@ -203,7 +203,7 @@ namespace CytaRel {
                     globalSymbolTable[lastTypeDeclName].localSymbols.Add(image, newSymbol);
                 } else {
                     addUniqueMessage("S0007", symbol);
-                    addReference("R0001", globalSymbolTable[lastTypeDeclName].symbol, "S0007", symbol);
+                    addReference("R0001", globalSymbolTable[lastTypeDeclName].localSymbols[image].symbol, "S0007", symbol);
                 }
             } else if (!inPOU) {
                 if (!globalSymbolTable.ContainsKey(image)) {
@@ -218,7 +218,7 @@ namespace CytaRel {
                     globalSymbolTable[lastPOUName].localSymbols.Add(image, newSymbol);
                 } else {
                     addUniqueMessage("S0007", symbol);
-                    addReference("R0001", globalSymbolTable[lastPOUName].symbol, "S0007", symbol);
+                    addReference("R0001", globalSymbolTable[lastPOUName].localSymbols[image].symbol, "S0007", symbol);
                 }                                
             }
         }
