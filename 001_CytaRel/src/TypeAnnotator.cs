@@ -278,9 +278,10 @@ namespace CytaRel {
 			// wrapped in a BoundNode object.
 
 			IODetails details = (IODetails)node.Values[inGraphicalPart == true ? 1 : 0];
-			string typeSpec = null;
+			string typeSpec = AnalyzerHelper.NO_TYPE_NAME;
 
-			// Only sizes 1, 8, 16 and 32 bits map to BOOL, BYTE, WORD and DWORD respectively.
+			// Only sizes 1, 8, 16 and 32 bits map to BOOL, BYTE, WORD and DWORD respectively; any
+			// other size (an L address, reported as S0004 by the Collector) stays untyped.
 			switch (details.size)
 			{
 				case 1: typeSpec = "BOOL";
