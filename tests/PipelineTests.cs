@@ -179,6 +179,17 @@ namespace SCA.Tests
             Assert.Equal(2, e0312.networkNumber);
         }
 
+        // ConditionalTransformer: the inverted condition of an LD jump whose rung ORs an AND
+        // keeps the inverted AND (now an OR) in parentheses, so the tree stays well typed.
+        [Fact]
+        public void ConditionalTransformerParenthesizesAnInvertedConjunction()
+        {
+            Run run = Analyze("ldjump.EXP");
+
+            Assert.True(run.Analyzer.IsValid);
+            Assert.Contains("IF(x OR y)AND z THEN;END_IF;_label_:='done';", new PrintAnalyzer().Print(run.Analyzer.RootASTNode));
+        }
+
         // TypeAnnotator: a type that no declaration or library defines gives S0006 once, on the
         // type name.
         [Fact]

@@ -122,7 +122,10 @@ namespace CytaRel {
                 foreach (a_AndExpression_S0 andN in orN.AndExpression_S0List) {
                     analyzerHelper.AppendBinaryOperatorRHS(ABBSTConstants.STRING_OR, "OR", (a_Expression) n, andN.Comparison);
                 }
-                return n;
+                // The disjunction may stand where a conjunction stood (a term of an OR), so it is
+                // put in parentheses, carrying the conjunction's first value as built nodes do.
+                n.Values.Add(orN.Values[0]);
+                return analyzerHelper.Parenthesize(ABBSTConstants.STRING_AND, (i_FbdInput) n);
             }
             return base.Exit(n);
         }
