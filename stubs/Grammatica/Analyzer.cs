@@ -206,34 +206,17 @@ namespace PerCederberg.Grammatica.Runtime
         /// </summary>
         private static void ReleaseDropped(Production production, List<Node> old)
         {
-            HashSet<Node> kept = null;
+            HashSet<INode> kept = new HashSet<INode>(production.children, ReferenceComparer.Instance);
             foreach (Node child in old)
             {
-                if (child == null || child.parent != production)
-                {
-                    continue;
-                }
-                bool present;
-                if (production.Count <= 16)
-                {
-                    present = production.IndexOfChild(child) >= 0;
-                }
-                else
-                {
-                    if (kept == null)
-                    {
-                        kept = new HashSet<Node>(production.children, ReferenceComparer.Instance);
-                    }
-                    present = kept.Contains(child);
-                }
-                if (!present)
+                if (child != null && child.parent == production && !kept.Contains(child))
                 {
                     child.parent = null;
                 }
             }
         }
 
-        private sealed class ReferenceComparer : IEqualityComparer<INode>, IEqualityComparer<Node>
+        private sealed class ReferenceComparer : IEqualityComparer<INode>
         {
             public static readonly ReferenceComparer Instance = new ReferenceComparer();
 
@@ -243,16 +226,6 @@ namespace PerCederberg.Grammatica.Runtime
             }
 
             public int GetHashCode(INode obj)
-            {
-                return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
-            }
-
-            public bool Equals(Node x, Node y)
-            {
-                return ReferenceEquals(x, y);
-            }
-
-            public int GetHashCode(Node obj)
             {
                 return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
             }

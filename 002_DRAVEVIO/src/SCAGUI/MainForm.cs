@@ -365,15 +365,7 @@ namespace SCAGUI
             shownFirstLine = Math.Max(element.StartLine, 1);
             int last = Math.Min(element.EndLine, source.Length);
             sourceBox.Lines = source.Skip(shownFirstLine - 1).Take(Math.Max(0, last - shownFirstLine + 1)).ToArray();
-            try
-            {
-                ShowDiagram(element.Diagram);
-            }
-            catch (Exception ex)
-            {
-                ShowDiagram(null);
-                addMessage("Cannot draw " + element.Name + ": " + ex.GetType().Name + ": " + ex.Message);
-            }
+            ShowDiagram(element.Diagram);
         }
 
         /// <summary>
@@ -421,17 +413,10 @@ namespace SCAGUI
             INode diagram = msg.graphicalLocation;
             while (diagram != null && !(diagram is a_FunctionBlockDiagram))
                 diagram = diagram.Parent;
-            try
-            {
-                if (diagram != null)
-                    ShowDiagram((a_FunctionBlockDiagram)diagram);
-                fbdControl.ErrorLocation = diagram == null ? null : msg.graphicalLocation;
-                fbdControl.Invalidate();
-            }
-            catch (Exception ex)
-            {
-                addMessage("Cannot show the finding in its diagram: " + ex.GetType().Name + ": " + ex.Message);
-            }
+            if (diagram != null)
+                ShowDiagram((a_FunctionBlockDiagram)diagram);
+            fbdControl.ErrorLocation = diagram == null ? null : msg.graphicalLocation;
+            fbdControl.Invalidate();
         }
 
         public Group GroupOf(RulesAnalyzerMessage msg)
