@@ -190,6 +190,19 @@ namespace SCA.Tests
             Assert.Contains("IF(x OR y)AND z THEN;END_IF;_label_:='done';", new PrintAnalyzer().Print(run.Analyzer.RootASTNode));
         }
 
+        // Jump labels in any case: the label statement takes the lower-cased name as the jump
+        // does, so overlapping jumps give E0312 in their POU and a single jump's IF closes at
+        // its label.
+        [Fact]
+        public void ConditionalTransformerMatchesJumpsAndLabelsWhateverTheirCase()
+        {
+            Run run = Analyze("labelcase.EXP");
+
+            Assert.True(run.Analyzer.IsValid);
+            Assert.Equal("P_Overlap", run.First("E0312").topLevelName);
+            Assert.Contains("END_IF;_label_:='endlabel';", new PrintAnalyzer().Print(run.Analyzer.RootASTNode));
+        }
+
         // TypeAnnotator: a type that no declaration or library defines gives S0006 once, on the
         // type name.
         [Fact]
@@ -200,6 +213,16 @@ namespace SCA.Tests
             Assert.Equal(new[] { "S0006@3", "E0260@6" }, run.Found());
             Assert.Equal("System_Error 0006: PUnknown (H 2): No definition found for symbol NoSuchType - did you export without library references?",
                 run.First("S0006").ToString());
+        }
+
+        // TypeAnnotator: a field, an array element or a dereference of a named type is typed
+        // with the expanded type, as a plain variable is, so only the real mismatch gives E0260.
+        [Fact]
+        public void TypeAnnotatorExpandsTheNamedTypeThatTheLastStepYields()
+        {
+            Run run = Analyze("namedtypes.EXP");
+
+            Assert.Equal(new[] { "E0260@37" }, run.Found(m => m.problem.id == "E0260"));
         }
 
         // ShowOnlyErrors: S0001 comes first, warnings and the remarks on them are left out, errors stay.

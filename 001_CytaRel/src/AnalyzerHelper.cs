@@ -369,6 +369,12 @@ namespace CytaRel
 
                 child.AddValue(typeSpec);
             }
+            // The last step can again yield a named type, so it is expanded as the loop expands it.
+            string last = typeSpec is t_Identifier ? ((t_Identifier)typeSpec).Image.ToLower() : NO_TYPE_NAME;
+            if (!(globalSymbolTable.ContainsKey(last) && globalSymbolTable[last].kind == SymbolKind.POU))
+            {
+                typeSpec = ExpandTypeSpec(typeSpec);
+            }
             // This second check catches an undefined name produced by the last step, which the
             // check inside the loop never sees. An example is a struct field declared with an
             // unknown type. The checks compare the raw Id with IDENTIFIER, so only tokens made as

@@ -1263,7 +1263,7 @@ namespace CytaRel
                     networkLabel = "_label_";
                     AppendTemporary(networkLabel, "STRING", null);
                 }
-                string lName = analyzerHelper.MakeSingleByteCharacterToken(node.Image);
+                string lName = analyzerHelper.MakeSingleByteCharacterToken(node.Image.ToLower());
                 t_SingleByteCharacterString label = (t_SingleByteCharacterString)analyzerHelper.MakeToken(ABBSTConstants.SINGLE_BYTE_CHARACTER_STRING, lName);
                 label.StartLine = networkStartLine;
                 i_Statement assigment = AppendAssignment(networkLabel, label);
