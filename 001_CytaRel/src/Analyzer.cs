@@ -119,7 +119,7 @@ namespace CytaRel {
             {
                 // If the overflow notice "S0008" is last, the new message is inserted just before
                 // it so the notice stays at the end of the list.
-                if (messages[messages.Count - 1].problem.id == ("S0008"))
+                if (messages.Count > 0 && messages[messages.Count - 1].problem.id == ("S0008"))
                 {
                     messages.Insert(messages.Count - 1, message);
                 }
@@ -683,9 +683,7 @@ namespace CytaRel {
         public override i_LadderDiagram Exit(a_LadderDiagram node)
         {
             inBody = false;
-            // This Exit calls base.Enter, so the base exit handler for the ladder diagram is not
-            // run.
-            return base.Enter(node);
+            return base.Exit(node);
         }
 
         public override i_LdEnables Enter(a_LdEnables node)
@@ -697,8 +695,7 @@ namespace CytaRel {
         public override i_LdEnables Exit(a_LdEnables node)
         {
             inLDEnables = false;
-            // This Exit calls base.Enter as well.
-            return base.Enter(node);
+            return base.Exit(node);
         }
 
         // VarDeclarations
