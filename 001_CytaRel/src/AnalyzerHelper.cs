@@ -478,7 +478,7 @@ namespace CytaRel
                         foreach (i_VarListElem varName in ((Extended_a_VarList)varDecl.VarList).AllVarListElems)
                         {
                             a_SymbolicVariable symvar;
-                            if (varDecl.VarListDirect.VarListElem is a_SymbolicVariable)
+                            if (varName is a_SymbolicVariable)
                             {
                                 symvar = (a_SymbolicVariable)varName;
                             }
