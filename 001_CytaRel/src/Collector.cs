@@ -180,6 +180,8 @@ namespace CytaRel {
                 } else {
                     enumName = MakeTypeName();
                 }
+            } else {
+                enumName = MakeTypeName();
             }
             foreach(i_EnumeratedValue n in ((Extended_a_EnumeratedSpecification) node).AllEnumeratedValues) {
                 string image = ((t_Identifier) n).GetImage().ToLower();
@@ -259,6 +261,8 @@ namespace CytaRel {
                     "%([IQMR])([XBWDL]?)(([0-9]+\\.)*)([0-9]+)\\.([0-9]+)");
                 if (matches.Count != 1 || matches[0].Groups.Count != 7) {
                 addUniqueMessage("S0004", node);
+                node.AddValue(new IODetails(ioArea, "", 0, 0));
+                return base.Exit (node);
                 }
             }
                                 
