@@ -111,6 +111,9 @@ namespace CytaRel {
                 analyzerHelper.FinishStatementList(statement.StatementListDirect);
                 analyzerHelper.FinishIfStatement((a_Statement_A2) statement.Parent);
                 conditionals.Pop();
+                if (conditionals.Count > 0) {
+                    analyzerHelper.AppendStatement(conditionals.Peek().openBranch, (i_Statement) statement.Parent);
+                }
             }
             base.ExitPOU(node);
         }
