@@ -103,6 +103,7 @@ namespace CytaRel {
             return base.Exit(node);
         }
         public override i_Expression Exit(a_Expression node) {
+            if (stopUntil != null) { return base.Exit(node); }
             // By De Morgan the top-level disjunction is negated into a conjunction of the already
             // inverted terms.
             i_Expression newN = analyzerHelper.CreateBinaryOperatorLHS(ABBSTConstants.STRING_AND, "AND", node.XorExpression);
@@ -115,7 +116,7 @@ namespace CytaRel {
             INode n = node;
             // The conjunction node is negated into a disjunction of its inverted comparisons. This
             // is returned directly without the base exit.
-            if (node is a_AndExpression) {
+            if (node is a_AndExpression && stopUntil == null) {
                 a_AndExpression orN = (a_AndExpression) node;
                 n = analyzerHelper.CreateBinaryOperatorLHS(ABBSTConstants.STRING_OR, "OR", orN.Comparison);
 
