@@ -533,10 +533,11 @@ namespace CytaRel {
                                 addUniqueMessage("E0110d", varListElem);
                         }
                         // The safety prefix check skips variables whose IODetails type is
-                        // contained in "IO". Note that an empty type string is contained in it
-                        // too.
-                        if (!(varListElem.Values.Count > 0 && varListElem.Values[0] is IODetails &&
-                            "IO".Contains(((IODetails)varListElem.Values[0]).type))) {
+                        // contained in "IQ". Note that an empty type string is contained in it
+                        // too. The details of a mapped variable sit on its symbolic variable.
+                        INode mapped = (varListElem is a_VarListElem) ? ((a_VarListElem)varListElem).SymbolicVariableDirect : (INode)varListElem;
+                        if (!(mapped.Values.Count > 0 && mapped.Values[0] is IODetails &&
+                            "IQ".Contains(((IODetails)mapped.Values[0]).type))) {
                             if ((node.VarClass is t_StringVarGlobal || node.VarClass is t_StringVarConfig) && node.Parent != null) {
                                 string name = ((a_GlobalVarLists)node.Parent).Identifier.Image;
                                 // A list whose name begins with 'S_ is a safety list, and I/O tags
@@ -680,10 +681,8 @@ namespace CytaRel {
                 }
             }
             rule340aTableStack.Push(new Dictionary<string, Rule340aTableEntry>());
-            // Unlike ELSIF, every case element restarts the current union. As a result, only the
-            // variables of the latest element and the ones after it reach the parent level in
-            // Exit.
-            rule340aCurrentLevel = new Dictionary<string, Rule340aTableEntry>();
+            // Like ELSIF, every case element adds to the current union, so the variables of all
+            // elements reach the parent level in Exit.
             // Check same variable: end
 
             return base.Enter(node);
