@@ -209,11 +209,10 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer {
                                 comparison = comparisonNode.EquExpression_S0Direct().ComparisonOperator;
                                 right = comparisonNode.EquExpression_S0Direct().AddExpression;
                             }
-                            // In a THEN branch, "x > 0" or "0 > x" is accepted. The second form is
-                            // accepted as written even though it reads as x below zero.
-                            if ((stack[i].inThen && (comparison is t_Greater))) {
-                                if (((this.IsSameTree(argVariable, left) && this.IsSameConstant(0d, right)) 
-                                            || (this.IsSameTree(argVariable, right) && this.IsSameConstant(0d, left)))) {
+                            // In a THEN branch, "x > 0" or "0 < x" is accepted.
+                            if ((stack[i].inThen && ((comparison is t_Greater) || (comparison is t_Less)))) {
+                                if ((((comparison is t_Greater) && this.IsSameTree(argVariable, left) && this.IsSameConstant(0d, right)) 
+                                            || ((comparison is t_Less) && this.IsSameTree(argVariable, right) && this.IsSameConstant(0d, left)))) {
                                     stack[i].guardUsed = true;
                                     guarded = true;
                                     break;
