@@ -267,7 +267,7 @@ namespace CytaRel
                                 i_TypeSpec lastType = (i_TypeSpec)((Node)node).Values[((Node)node).Values.Count - 1];
 
                                 // Access to an action is excluded from rules 190 and 191.
-                                if (!(lastType is t_ElementaryTypeName && ((t_ElementaryTypeName)lastType).Image == "(action type)"))
+                                if (pouName != null && !(lastType is t_ElementaryTypeName && ((t_ElementaryTypeName)lastType).Image == "(action type)"))
                                 {
                                     string fieldName = ((t_Identifier)((a_SymbolicVariable_S0_S0_A1)child).FieldSelectorDirect).Image.ToLower();
 
@@ -339,11 +339,11 @@ namespace CytaRel
 
             i_TypeSpec type = (i_TypeSpec)node.Identifier.Values[node.Identifier.Values.Count - 1];
 
-            string varScope = this.lastPOUName;
+            string varScope = (this.lastPOUName != null && this.globalSymbolTable.ContainsKey(this.lastPOUName)) ? this.lastPOUName : null;
 
             // A name that is not local but is a global symbol resolves its bound constants
             // globally. Structure-typed variables are treated the same way.
-            if (!globalSymbolTable[lastPOUName].localSymbols.ContainsKey(node.Identifier.Image.ToLower()) &&
+            if ((varScope == null || !globalSymbolTable[varScope].localSymbols.ContainsKey(node.Identifier.Image.ToLower())) &&
                  globalSymbolTable.ContainsKey(node.Identifier.Image.ToLower()))
             {
                 varScope = null;
