@@ -130,7 +130,7 @@ namespace CytaRel
 		}
 		public override i_LadderDiagram Exit (a_LadderDiagram node) {
 			inBody = false;
-			return base.Enter (node);
+			return base.Exit (node);
 		}
 		public override i_LdEnables Enter (a_LdEnables node) {
 			inLDEnables = true;
@@ -139,7 +139,7 @@ namespace CytaRel
 
 		public override i_LdEnables Exit (a_LdEnables node) {
 			inLDEnables = false;
-			return  base.Enter (node);	// Jus in LDEnables flag
+			return  base.Exit (node);	// Jus in LDEnables flag
 		}
 
 		public override i_VarDeclarations Enter (a_VarDeclarations node) {
@@ -309,6 +309,7 @@ namespace CytaRel
 		{
 			i_DataTypeDeclaration re = base.Enter (node);
 			inTypeDecl = true;
+			lastTypeDeclName = GetLastTypeDeclName (node);
 			return re;
 		}
 
@@ -400,7 +401,7 @@ namespace CytaRel
 					}
 				}
 			}
-			return base.Exit (node);
+			return base.Enter (node);
 		}
 	}
 
