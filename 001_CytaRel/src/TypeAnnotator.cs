@@ -538,6 +538,8 @@ namespace CytaRel {
 
 						if (paramAssignment is i_Expression)
 							expr = (paramAssignment as i_Expression);
+						else if (paramAssignment is a_ParamAssignment_A1)
+							expr = ((a_ParamAssignment_A1)paramAssignment).Expression;
 
 						// get the type of the first arg
 
@@ -562,6 +564,8 @@ namespace CytaRel {
 
 					if (paramAssignment is i_Expression)
 						expr = (paramAssignment as i_Expression);
+					else if (paramAssignment is a_ParamAssignment_A1)
+						expr = ((a_ParamAssignment_A1)paramAssignment).Expression;
 
 					returnType = (i_TypeSpec)expr.Values[expr.Values.Count - 1];
 				}
