@@ -190,6 +190,19 @@ namespace SCA.Tests
             Assert.Contains("IF(x OR y)AND z THEN;END_IF;_label_:='done';", new PrintAnalyzer().Print(run.Analyzer.RootASTNode));
         }
 
+        // ConditionalTransformer: the IFs of jumps whose labels never come close at the end of
+        // the POU, each inside the one before; a jump on NOT (a OR b) leaves the skipped networks
+        // under a OR b.
+        [Fact]
+        public void ConditionalTransformerClosesUnreachedJumpsAtTheEndAndInvertsANegatedDisjunction()
+        {
+            string st = new PrintAnalyzer().Print(Analyze("jumps.EXP").Analyzer.RootASTNode);
+
+            Assert.Contains("_comment2:='';IF b THEN _comment3:='';", st);
+            Assert.Contains("END_IF;END_IF;END_PROGRAM PROGRAM PNotOr", st);
+            Assert.Contains("IF(a OR b)THEN;END_IF;_label_:='done';", st);
+        }
+
         // Jump labels in any case: the label statement takes the lower-cased name as the jump
         // does, so overlapping jumps give E0312 in their POU and a single jump's IF closes at
         // its label.

@@ -67,9 +67,10 @@ namespace SCA.Tests
         public void IoListsKeepSafetyAndPlainInputsAndOutputsInOneListEach()
         {
             // 'S_IO', 'IO' and the unmixed parts of 'S_Globals' and 'Globals' keep the rules;
-            // 'S_Mixed' and 'Mixed' are second I/O lists that also hold other variables.
+            // 'S_Mixed' and 'Mixed' are second I/O lists that also hold other variables. 'Outputs'
+            // is another list with safety I/O; its output, like any mapped I/O, needs no list prefix.
             Assert.Equal(new[] {
-                "E0400:17", "E0410:23", "E0110e:27", "E0110e:28", "E0110f:33", "E0110f:34" },
+                "E0400:17", "E0410:23", "E0110e:27", "E0110e:28", "E0110f:33", "E0110f:34", "E0110e:39" },
                 Findings(DataFile("iolists"), "E0110e", "E0110f", "E0400", "E0410"));
         }
 
@@ -93,9 +94,9 @@ namespace SCA.Tests
         public void AddressesBelongInGlobalListsWithoutOverlapAndFlagMemory()
         {
             // I_w covers bits 0-15, so I_b (bit 8) overlaps it and I_c (bit 16) does not; the
-            // program reads I_c through VAR_EXTERNAL.
-            Assert.Equal(new[] { "E0140:3", "E0100:9", "R0001:15>16", "E0130:16", "E0120:18" },
-                Findings(DataFile("addresses"), "E0100", "E0120", "E0130", "E0140"));
+            // program reads I_c through VAR_EXTERNAL. O_d lacks its bit number.
+            Assert.Equal(new[] { "E0140:3", "E0100:9", "R0001:15>16", "E0130:16", "E0120:18", "S0004:19" },
+                Findings(DataFile("addresses"), "E0100", "E0120", "E0130", "E0140", "S0004"));
         }
 
         [Fact]
@@ -103,11 +104,11 @@ namespace SCA.Tests
         {
             // Kept: the literal divisor 2.0 and the guards r <> C_ZERO (line 28, used, so that IF
             // has no E0150a), n > 0, r >= 0.0 and r > 0.0. FB_Addr's guarded n had its address
-            // taken on line 50. SQRT, LN, LOG and F_Real return REAL.
+            // taken on line 50. SQRT, LN, LOG and F_Real return REAL. 0.0 < r guards, 0.0 > r not.
             Assert.Equal(new[] {
                 "E0150a:18", "E0150a:19", "M0150b:22", "E0150c:25", "E0150c:26",
                 "E0150c:34", "W0280:34", "W0280:36", "E0150c:38", "W0280:38", "W0280:40",
-                "W0280:42", "R0002:50>52", "M0150d:52" },
+                "W0280:42", "R0002:50>52", "M0150d:52", "E0150c:62", "W0280:62", "W0280:65" },
                 Findings(DataFile("reals"), "E0150a", "M0150b", "E0150c", "M0150d", "W0280"));
         }
 
@@ -132,9 +133,10 @@ namespace SCA.Tests
         public void CallsPassAllInputsSimpleArgumentsOfTheFormalTypeAndKeepSafetyApart()
         {
             // Kept: the full call on line 25, F_Int(y) and S_Block's call of the library's MAX.
+            // MAX with named arguments returns their type, REAL.
             Assert.Equal(new[] {
                 "E0200:26", "E0240:27", "E0260:28", "E0240:30", "E0260:31", "E0260:32",
-                "E0260:33", "E0380:34", "E0380:35", "E0390:46", "E0430:46" },
+                "E0260:33", "E0380:34", "E0380:35", "E0390:46", "E0430:46", "E0260:59" },
                 Findings(DataFile("calls"), "E0200", "E0240", "E0260", "E0380", "E0390", "E0430"));
         }
 
@@ -189,9 +191,10 @@ namespace SCA.Tests
         public void DataFlowWritesStateAndOutputsOnceAndNotThroughPointers()
         {
             // x is written once in each branch and O_a once; the fields of O_r differ in case only.
+            // s, written in the first CASE element, is written again after the CASE.
             Assert.Equal(new[] {
                 "R0002:19>20", "W0340a:20", "R0002:22>23", "E0360a:23", "R0002:24>25", "E0360a:25",
-                "M0340b:26", "R0002:26>27", "M0360b:27", "W0340a:27" },
+                "M0340b:26", "R0002:26>27", "M0360b:27", "W0340a:27", "R0002:48>51", "W0340a:51" },
                 Findings(DataFile("dataflow"), "W0340a", "M0340b", "E0360a", "M0360b"));
         }
 
