@@ -1,5 +1,5 @@
 // This project's replacement for the Grammatica parser runtime, written from the project's callers
-// (001_CytaRel, 002_DRAVEVIO) and shared/gaps/runtime-api.md. Not derived from any published source.
+// (CytaRel, SCAGUI). Not derived from any published source.
 
 using System;
 using System.Collections.Generic;
