@@ -10,7 +10,7 @@ using Xunit;
 namespace SCA.Tests
 {
     /// <summary>
-    /// Issue 3 "Parse a source file": the .EXP files in data/parse go through the program's own
+    /// Parsing a source file: the .EXP files in data/parse go through the program's own
     /// parse path (ExtendedABBSTParser + ParserHelper, as SourceCodeAnalyzer.Analyze does).
     /// </summary>
     public class ParseTests
