@@ -297,7 +297,7 @@ namespace CytaRel
                 }
                 else
                 {
-                    value = GetIntegerLiteral(enumType.EnumeratedSpecification_S1_S0Direct.InitialElement);
+                    value = GetIntegerLiteral(enumType.EnumeratedSpecification_S0Direct.InitialElement);
                 }
 
                 if (((t_Identifier)enumType.EnumeratedValue).Image.ToLower() == variableName)

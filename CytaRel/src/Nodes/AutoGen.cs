@@ -273,7 +273,7 @@ namespace CytaRel.Nodes {
     /// Reads the element 2 range but casts to a different class name than the interface getter
     /// above. It throws if that child is not that class.
     /// </summary>
-    public a_EnumeratedSpecification_S1_S0 EnumeratedSpecification_S1_S0Direct {
+    public a_EnumeratedSpecification_S1_S0 EnumeratedSpecification_S0Direct {
       get {
         if (elementIndices[2] < elementIndices[3]) {
           return (a_EnumeratedSpecification_S1_S0)GetChildAt(elementIndices[2]);
