@@ -46,7 +46,7 @@ namespace CytaRel {
             isInLibrary = true;
             StreamReader streamReader = File.OpenText(path);
             Parser.GetTokenizer().Reset(streamReader);
-            INode node = Parser.Parse(2001);
+            INode node = Parser.Parse((int) ABBSTConstants.START);
             node = clonerLinker.AnalyzeLibrary(node);
             node = base.Analyze(node);
             isInLibrary = false;
@@ -54,7 +54,7 @@ namespace CytaRel {
         
         public INode Analyze (INode node, string appPath) {
             string line;
-            foreach (Production n in node.ChildrenWith(2003)) {              
+            foreach (Production n in node.ChildrenWith((int) ABBSTConstants.LIBRARY_DECLARATION)) {              
                 line = ((Token)(((Node)n).GetChildAt(1))).GetImage ();                
                 LoadLibrary(appPath, line);
                 
@@ -84,7 +84,7 @@ namespace CytaRel {
                 // parse does not change the user's own setting.
                 bool temp = Problem.problems["E0346"].enabled;
                 Problem.problems["E0346"].enabled = false; // turn off library versions of this error (can occur multiple times)                
-                INode newNode = Parser.Parse (2001);
+                INode newNode = Parser.Parse ((int) ABBSTConstants.START);
                 Problem.problems["E0346"].enabled = temp;
                 newNode = compactor.Analyze (newNode);
                 clonerLinker.Analyze (newNode);

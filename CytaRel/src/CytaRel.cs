@@ -650,10 +650,10 @@ namespace CytaRel {
         /// must match the grammar the parser was built from.
         /// </summary>
         private Production makeLastGlobalsRootNode(Production rootNode, string globalVariableListName) {
-            ProductionPattern rootNodePattern = Parser.GetPattern(2006);
+            ProductionPattern rootNodePattern = Parser.GetPattern((int) ABBSTConstants.GLOBAL_VAR_LISTS);
             Nodes.a_GlobalVarLists globalVarList = new Nodes.a_GlobalVarLists(rootNodePattern[0]);
             rootNode.AddChild(globalVarList);
-            TokenPattern identifierTokenPattern = Parser.Tokenizer.GetPattern(1168);
+            TokenPattern identifierTokenPattern = Parser.Tokenizer.GetPattern((int) ABBSTConstants.IDENTIFIER);
             // The name token takes its line and column from the freshly made list node, not from
             // any source text.
             Nodes.t_Identifier globalVariableListNameToken = new Nodes.t_Identifier(identifierTokenPattern, globalVariableListName, globalVarList.StartLine, globalVarList.StartColumn);

@@ -197,14 +197,14 @@ namespace CytaRel {
         /// Rule 160 - Initialize declaration class lookup dictionary
         /// </summary>
         private static void RulesAnalyzerInitDeclClasses() {
-            declarationClassFromId.Add(1129, DeclarationClass.VAR);
-            declarationClassFromId.Add(1130, DeclarationClass.VAR_CONFIG);
-            declarationClassFromId.Add(1131, DeclarationClass.VAR_EXTERNAL);
-            declarationClassFromId.Add(1132, DeclarationClass.VAR_GLOBAL);
-            declarationClassFromId.Add(1134, DeclarationClass.VAR_IN_OUT);
-            declarationClassFromId.Add(1133, DeclarationClass.VAR_INPUT);
-            declarationClassFromId.Add(1135, DeclarationClass.VAR_OUTPUT);
-            declarationClassFromId.Add(1136, DeclarationClass.VAR_TEMP);
+            declarationClassFromId.Add((int) ABBSTConstants.STRING_VAR, DeclarationClass.VAR);
+            declarationClassFromId.Add((int) ABBSTConstants.STRING_VAR_CONFIG, DeclarationClass.VAR_CONFIG);
+            declarationClassFromId.Add((int) ABBSTConstants.STRING_VAR_EXTERNAL, DeclarationClass.VAR_EXTERNAL);
+            declarationClassFromId.Add((int) ABBSTConstants.STRING_VAR_GLOBAL, DeclarationClass.VAR_GLOBAL);
+            declarationClassFromId.Add((int) ABBSTConstants.STRING_VAR_IN_OUT, DeclarationClass.VAR_IN_OUT);
+            declarationClassFromId.Add((int) ABBSTConstants.STRING_VAR_INPUT, DeclarationClass.VAR_INPUT);
+            declarationClassFromId.Add((int) ABBSTConstants.STRING_VAR_OUTPUT, DeclarationClass.VAR_OUTPUT);
+            declarationClassFromId.Add((int) ABBSTConstants.STRING_VAR_TEMP, DeclarationClass.VAR_TEMP);
         }
 
         /// <summary>
@@ -258,18 +258,18 @@ namespace CytaRel {
             declaareval = 0;
             foreach (Node child in node.Children) {
                 switch (child.Id) {
-                    case 1084:
+                    case (int) ABBSTConstants.STRING_CONSTANT:
                         declaseval = 1;
                         break;
-                    case 1119:
+                    case (int) ABBSTConstants.STRING_RETAIN:
                         declaresval = 1;
                         addUniqueMessage("M0060", child);
                         break;
-                    case 1113:
+                    case (int) ABBSTConstants.STRING_PERSISTENT:
                         declaareval = 1;
                         addUniqueMessage("M0070", child);
                         break;
-                    case 1109:
+                    case (int) ABBSTConstants.STRING_NON_RETAIN:
                         break;
                     default:
                         break;
@@ -318,7 +318,7 @@ namespace CytaRel {
             // Scan forward only to the end of the declaration's own line: a whitespace token with
             // id 1028 that contains a newline ends the search, so a comment on the next line is
             // not taken as a trailing comment.
-            while (token1 != null && (token1.Id != 1028 || !token1.Image.Contains("\n"))) {
+            while (token1 != null && (token1.Id != (int) ABBSTConstants.WHITESPACE || !token1.Image.Contains("\n"))) {
                 if (token1 is t_SimpleCommentContents || token1 is t_NestedCommentContents) {
                     pre = (pre + token1.Image);
                 }
@@ -356,7 +356,7 @@ namespace CytaRel {
                 // The backward scan stops at the first whitespace token containing a newline, so
                 // only comment tokens on the same line before the identifier are gathered.
                 while (token != null && !(token is t_Whitespace && token.Image.Contains("\n"))) {
-                    if (token is t_SimpleCommentContents || token.Id == 1003) {
+                    if (token is t_SimpleCommentContents || token.Id == (int) ABBSTConstants.NESTED_COMMENT_CONTENTS) {
                         pre = (token.Image + pre);
                     }
                     // Any token that is not a comment part or whitespace, for example a keyword,

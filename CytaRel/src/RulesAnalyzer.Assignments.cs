@@ -212,10 +212,10 @@ namespace CytaRel
                 // Only assignments whose ancestors carry these node ids record the pointer
                 // variable in rule170Table; dereferenced writes checked under E0170c must find
                 // their printed text there.
-                if (n14.Parent.Parent.Id == 2093
-                    && (n14.Parent.Parent.Parent.Id == 2045
-                    || n14.Parent.Parent.Parent.Id == 2049
-                    || n14.Parent.Parent.Parent.Id == 2051))
+                if (n14.Parent.Parent.Id == (int) ABBSTConstants.STATEMENT_LIST
+                    && (n14.Parent.Parent.Parent.Id == (int) ABBSTConstants.FUNCTION_DECLARATION
+                    || n14.Parent.Parent.Parent.Id == (int) ABBSTConstants.FUNCTION_BLOCK_DECLARATION
+                    || n14.Parent.Parent.Parent.Id == (int) ABBSTConstants.PROGRAM_DECLARATION))
                 {
                     PrintAnalyzer printer = new PrintAnalyzer();
                     String varstr = printer.Print((INode)var);

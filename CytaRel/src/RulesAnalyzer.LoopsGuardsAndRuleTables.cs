@@ -214,7 +214,7 @@ public sealed partial class RulesAnalyzer : TrackingAnalyzer
 
 #region Rule 190
 
-    private const int SYMBOLIC_VARIABLE_ID = 2035;
+    private const int SYMBOLIC_VARIABLE_ID = (int) ABBSTConstants.SYMBOLIC_VARIABLE;
 
     /// <summary>
     /// Structural equality: same node ids, same token images and the same child count, compared

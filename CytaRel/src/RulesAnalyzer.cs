@@ -319,7 +319,7 @@ namespace CytaRel
             // variable is used, unless the current POU has id 2051.
             if (this.lastPOUName == null ||
                 !this.globalSymbolTable.ContainsKey(this.lastPOUName) ||
-                (this.lastPOU.GetId() != 2051 &&
+                (this.lastPOU.GetId() != (int) ABBSTConstants.PROGRAM_DECLARATION &&
                 this.globalSymbolTable.ContainsKey(baseName) &&
                 this.globalSymbolTable[baseName].kind == SymbolKind.Variable))
             {

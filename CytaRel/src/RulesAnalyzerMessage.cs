@@ -101,7 +101,7 @@ namespace CytaRel
 
             // Defaults mean "no unit found"; update() replaces them once the tree position is
             // known.
-            this.topLevelID = 2001;
+            this.topLevelID = (int) ABBSTConstants.START;
             this.topLevelName = "General";
             this.topLevelStartLine = 0;
             this.topLevelEndLine = 0;
@@ -241,7 +241,7 @@ namespace CytaRel
             this.number = count;
             count++;
 
-            this.topLevelID = 2001;
+            this.topLevelID = (int) ABBSTConstants.START;
             this.topLevelName = "General";
             this.topLevelStartLine = 0;
             this.topLevelEndLine = 0;
@@ -326,7 +326,7 @@ namespace CytaRel
             INode n = node;
             INode n1 = null;
             INode n2 = null;
-            while (n.Id != 2001)
+            while (n.Id != (int) ABBSTConstants.START)
             {
                 n2 = n1;
                 n1 = n;
@@ -335,9 +335,9 @@ namespace CytaRel
             topLevelID = n1.Id;
             switch (topLevelID)
             {
-                case 2045:
-                case 2049:
-                case 2051:
+                case (int) ABBSTConstants.FUNCTION_DECLARATION:
+                case (int) ABBSTConstants.FUNCTION_BLOCK_DECLARATION:
+                case (int) ABBSTConstants.PROGRAM_DECLARATION:
                     // The second child of these units is the name token.
                     topLevelName = ((Token)n1[1]).GetImage();
                     topLevelStartLine = GetStartLine(n1);
@@ -358,7 +358,7 @@ namespace CytaRel
                         {
                             // Only a path through a child with Id 2093 counts as the body; the
                             // rest counts as the header.
-                            isInPOUBody = (n2.Id == 2093);
+                            isInPOUBody = (n2.Id == (int) ABBSTConstants.STATEMENT_LIST);
                         }
                         bodyIsGraphical = true;
                         networkNumber = FindNetworkNumber(node);
@@ -375,12 +375,12 @@ namespace CytaRel
                         }
                         else
                         {
-                            isInPOUBody = (n2.Id == 2093);
+                            isInPOUBody = (n2.Id == (int) ABBSTConstants.STATEMENT_LIST);
                         }
                         bodyIsGraphical = false;
                     }
                     return;
-                case 2052:
+                case (int) ABBSTConstants.ACTION_DECLARATION:
                     topLevelName = ((Token)n1[1]).GetImage();
                     topLevelStartLine = GetStartLine(n1);
                     topLevelEndLine = n1.EndLine;
@@ -399,7 +399,7 @@ namespace CytaRel
 
                     }
                     return;
-                case 2006:
+                case (int) ABBSTConstants.GLOBAL_VAR_LISTS:
                     topLevelName = ((Token)n1[0]).GetImage();
                     // Drops the first and last character of the image; an image of length 5 gives
                     // its 3 inner characters.
@@ -410,7 +410,7 @@ namespace CytaRel
                     isInPOU = false;
                     isInPOUBody = false;
                     return;
-                case 2016:
+                case (int) ABBSTConstants.DATA_TYPE_DECLARATION:
                     topLevelName = ((Token)n1[1][0]).GetImage();
                     topLevelStartLine = GetStartLine(n1);
                     topLevelEndLine = n1.EndLine;
@@ -437,7 +437,7 @@ namespace CytaRel
             this.number = count;
             count++;
 
-            this.topLevelID = 2001;
+            this.topLevelID = (int) ABBSTConstants.START;
             this.topLevelName = "Internal";
             this.topLevelStartLine = 0;
             this.topLevelEndLine = 0;
@@ -467,7 +467,7 @@ namespace CytaRel
             this.number = count;
             count++;
 
-            this.topLevelID = 2001;
+            this.topLevelID = (int) ABBSTConstants.START;
             this.topLevelName = "Internal";
             this.topLevelStartLine = 0;
             this.topLevelEndLine = 0;
@@ -498,7 +498,7 @@ namespace CytaRel
             this.number = count;
             count++;
 
-            this.topLevelID = 2001;
+            this.topLevelID = (int) ABBSTConstants.START;
             this.topLevelName = "Internal";
             this.topLevelStartLine = 0;
             this.topLevelEndLine = 0;
@@ -529,7 +529,7 @@ namespace CytaRel
             this.number = count;
             count++;
 
-            this.topLevelID = 2001;
+            this.topLevelID = (int) ABBSTConstants.START;
             this.topLevelName = "Internal";
             this.topLevelStartLine = 0;
             this.topLevelEndLine = 0;
@@ -594,7 +594,7 @@ namespace CytaRel
             INode n = node;
             INode n1 = null;
             INode n2 = null;
-            while (n.Id != 2001)
+            while (n.Id != (int) ABBSTConstants.START)
             {
                 n2 = n1;
                 n1 = n;
@@ -612,12 +612,12 @@ namespace CytaRel
             topLevelID = n1.Id;
             switch (topLevelID)
             {
-                case 2050:
+                case (int) ABBSTConstants.FUNCTION_BLOCK_BODY:
                     // ok
                     break;
-                case 2045:
-                case 2049:
-                case 2051:
+                case (int) ABBSTConstants.FUNCTION_DECLARATION:
+                case (int) ABBSTConstants.FUNCTION_BLOCK_DECLARATION:
+                case (int) ABBSTConstants.PROGRAM_DECLARATION:
                     return (n1.Values.Count > 0 && ((n1.Values[0] is t_FbdStart) || (n1.Values[0] is t_LdStart)));
                 default:
                     return false;
@@ -634,7 +634,7 @@ namespace CytaRel
             this.number = count;
             count++;
 
-            this.topLevelID = 2001;
+            this.topLevelID = (int) ABBSTConstants.START;
             this.topLevelName = "Internal";
             this.topLevelStartLine = 0;
             this.topLevelEndLine = 0;
@@ -730,7 +730,7 @@ namespace CytaRel
 
             // The scan stops at a token with Id 1077 or 1006, or at a 1004 token right after a
             // comment starting with "@END_DECLARATION".
-            while (t != null && t.Id != 1077 && t.Id != 1006 && !(t.Id == 1004 && (t.Previous is t_SimpleCommentContents || t.Previous is t_NestedCommentContents) && t.Previous.Image.Trim().StartsWith("@END_DECLARATION")))
+            while (t != null && t.Id != (int) ABBSTConstants.STRING_ACTION && t.Id != (int) ABBSTConstants.PRAGMA_END && !(t.Id == (int) ABBSTConstants.COMMENT_END && (t.Previous is t_SimpleCommentContents || t.Previous is t_NestedCommentContents) && t.Previous.Image.Trim().StartsWith("@END_DECLARATION")))
             {
                 t = t.Previous;
             }
@@ -739,20 +739,20 @@ namespace CytaRel
                 // No marker before the unit, so the line after its first token is used.
                 return ((Token)startNode).StartLine + 1;
             }
-            else if (t.Id == 1098)
+            else if (t.Id == (int) ABBSTConstants.STRING_END_VAR)
             {
-                while (t.Id != 1004)
+                while (t.Id != (int) ABBSTConstants.COMMENT_END)
                 {
                     t = t.Next;
                 }
 
                 return t.Next.StartLine + 1;
             }
-            else if (t.Id == 1077)
+            else if (t.Id == (int) ABBSTConstants.STRING_ACTION)
             {
                 // After a 1077 marker, the scan moves forward to the next 1051 token, and the line
                 // after the token that follows is used.
-                while (t.Id != 1051)
+                while (t.Id != (int) ABBSTConstants.COLON)
                 {
                     t = t.Next;
                 }

@@ -29,8 +29,14 @@ namespace SCAGUI
         /// </summary>
         private static readonly Dictionary<int, string> Kinds = new Dictionary<int, string>
         {
-            { 2003, "Libraries" }, { 2004, "Pragmas" }, { 2006, "Global variables" }, { 2016, "Data types" },
-            { 2045, "Functions" }, { 2049, "Function blocks" }, { 2051, "Programs" }, { 2052, "Actions" },
+            { (int) ABBSTConstants.LIBRARY_DECLARATION, "Libraries" },
+            { (int) ABBSTConstants.PRAGMA, "Pragmas" },
+            { (int) ABBSTConstants.GLOBAL_VAR_LISTS, "Global variables" },
+            { (int) ABBSTConstants.DATA_TYPE_DECLARATION, "Data types" },
+            { (int) ABBSTConstants.FUNCTION_DECLARATION, "Functions" },
+            { (int) ABBSTConstants.FUNCTION_BLOCK_DECLARATION, "Function blocks" },
+            { (int) ABBSTConstants.PROGRAM_DECLARATION, "Programs" },
+            { (int) ABBSTConstants.ACTION_DECLARATION, "Actions" },
         };
 
         public readonly ToolStripMenuItem fileMenu = new ToolStripMenuItem("&File");
@@ -506,15 +512,15 @@ namespace SCAGUI
                 Node = node;
                 // update() gives libraries and pragmas no lines, and GetStartLine would skip
                 // their only line.
-                StartLine = node.Id == 2003 || node.Id == 2004 ? node.StartLine : RulesAnalyzerMessage.GetStartLine(node);
+                StartLine = node.Id == (int) ABBSTConstants.LIBRARY_DECLARATION || node.Id == (int) ABBSTConstants.PRAGMA ? node.StartLine : RulesAnalyzerMessage.GetStartLine(node);
                 EndLine = node.EndLine;
                 switch (node.Id)
                 {
-                    case 2006:
+                    case (int) ABBSTConstants.GLOBAL_VAR_LISTS:
                         string image = ((Token)node[0]).GetImage();
                         Name = image.Substring(1, image.Length - 2);
                         break;
-                    case 2016:
+                    case (int) ABBSTConstants.DATA_TYPE_DECLARATION:
                         Name = ((Token)node[1][0]).GetImage();
                         break;
                     default:

@@ -108,7 +108,7 @@ namespace SCAGUI.Analysis
             // line ending.
             CytaRel.ExtendedABBSTParser parser = new CytaRel.ExtendedABBSTParser(new StringReader(string.Join("\n", _sourceCode)), logger);
             Parser = parser;
-            INode root = parser.Parse(2001);
+            INode root = parser.Parse((int) ABBSTConstants.START);
 
             // LOC is read straight after parsing, before later stages rewrite the tree, and it
             // becomes the return value.
