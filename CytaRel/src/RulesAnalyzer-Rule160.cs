@@ -250,23 +250,20 @@ namespace CytaRel {
                 return;
             }
 
-            int declaseval = 0;
-            int declaresval = 0;
-            int declaareval = 0;
-            declaseval = 0;
-            declaresval = 0;
-            declaareval = 0;
+            int constantFlag = 0;
+            int retainFlag = 0;
+            int persistentFlag = 0;
             foreach (Node child in node.Children) {
                 switch (child.Id) {
                     case (int) ABBSTConstants.STRING_CONSTANT:
-                        declaseval = 1;
+                        constantFlag = 1;
                         break;
                     case (int) ABBSTConstants.STRING_RETAIN:
-                        declaresval = 1;
+                        retainFlag = 1;
                         addUniqueMessage("M0060", child);
                         break;
                     case (int) ABBSTConstants.STRING_PERSISTENT:
-                        declaareval = 1;
+                        persistentFlag = 1;
                         addUniqueMessage("M0070", child);
                         break;
                     case (int) ABBSTConstants.STRING_NON_RETAIN:
@@ -279,16 +276,16 @@ namespace CytaRel {
             // happens before any top level has been entered.
             if (declBlockPresent == null)
                 declBlockPresent = new Node[9, 2, 2, 2];
-            // The key is the declaration class plus three 0/1 flags, so a VAR block carrying id
-            // 1119 and a plain VAR block count as different kinds and do not clash; a second block
+            // The key is the declaration class plus three 0/1 flags, so a VAR RETAIN block and a
+            // plain VAR block count as different kinds and do not clash; a second block
             // with the same key reports E0080 against the first one seen.
-            Node previous = declBlockPresent[(int)declClasses, declaseval, declaresval, declaareval];
+            Node previous = declBlockPresent[declClasses, constantFlag, retainFlag, persistentFlag];
 
             if (previous != null) {
                 addUniqueMessage("E0080", node);
                 addReference("R0001", previous, "E0080", node);
             } else {
-                declBlockPresent[(int)declClasses, declaseval, declaresval, declaareval] = node;
+                declBlockPresent[declClasses, constantFlag, retainFlag, persistentFlag] = node;
             }
             return;
         }
