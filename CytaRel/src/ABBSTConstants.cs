@@ -372,7 +372,7 @@ namespace CytaRel {
 	/// Gives readable names to some 3000-range codes from ABBSTConstants, so values such as 3029
 	/// appear in both enums.
 	/// </summary>
-	public enum ABBSTConstants2 {
+	public enum ABBSTSubpatternConstants {
 		VAR_DECLARATIONS__DECL = 3029,
 		VAR_DECLARATION__INITIALIZER = 3030,
 		EXPRESSION__RHS = 3035,

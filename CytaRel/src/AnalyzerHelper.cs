@@ -193,7 +193,7 @@ namespace CytaRel
             return MakeProduction(id, 0);
         }
 
-        public Production MakeProduction(ABBSTConstants2 id)
+        public Production MakeProduction(ABBSTSubpatternConstants id)
         {
             return MakeProduction((ABBSTConstants)id, 0);
         }
@@ -584,7 +584,7 @@ namespace CytaRel
                 i_Expression lhs)
         {
             ABBSTConstants expressionId = 0;
-            ABBSTConstants2 expressionSubId = ABBSTConstants2.VARIABLE_STATEMENT__FB_INVOCATION;
+            ABBSTSubpatternConstants expressionSubId = ABBSTSubpatternConstants.VARIABLE_STATEMENT__FB_INVOCATION;
             GetOperatorParentId(operatorId, out expressionId, out expressionSubId);
             SpecializedProduction parent = (SpecializedProduction)MakeProduction(expressionId);
             // create LHS
@@ -609,7 +609,7 @@ namespace CytaRel
                 i_Expression rhs)
         {
             ABBSTConstants expressionId = 0;
-            ABBSTConstants2 expressionSubId = ABBSTConstants2.VARIABLE_STATEMENT__FB_INVOCATION;
+            ABBSTSubpatternConstants expressionSubId = ABBSTSubpatternConstants.VARIABLE_STATEMENT__FB_INVOCATION;
             GetOperatorParentId(operatorId, out expressionId, out expressionSubId);
             SpecializedProduction parentExpr = (SpecializedProduction)MakeProduction(expressionSubId);
             // create RHS
@@ -634,7 +634,7 @@ namespace CytaRel
                     List<i_LdInput> operands)
         {
             ABBSTConstants expressionId = 0;
-            ABBSTConstants2 expressionSubId = ABBSTConstants2.VARIABLE_STATEMENT__FB_INVOCATION;
+            ABBSTSubpatternConstants expressionSubId = ABBSTSubpatternConstants.VARIABLE_STATEMENT__FB_INVOCATION;
             GetOperatorParentId(operatorId, out expressionId, out expressionSubId);
             SpecializedProduction parent = (SpecializedProduction)MakeProduction(expressionId);
 
@@ -663,7 +663,7 @@ namespace CytaRel
                     List<i_FbdInput> operands)
         {
             ABBSTConstants expressionId = 0;
-            ABBSTConstants2 expressionSubId = ABBSTConstants2.VARIABLE_STATEMENT__FB_INVOCATION;
+            ABBSTSubpatternConstants expressionSubId = ABBSTSubpatternConstants.VARIABLE_STATEMENT__FB_INVOCATION;
             GetOperatorParentId(operatorId, out expressionId, out expressionSubId);
             SpecializedProduction parent = (SpecializedProduction)MakeProduction(expressionId);
 
@@ -701,7 +701,7 @@ namespace CytaRel
 
         private void TransformRHS(ABBSTConstants operatorId,
                 string image,
-                ABBSTConstants2 expressionSubId,
+                ABBSTSubpatternConstants expressionSubId,
                 i_Expression operand,
                 SpecializedProduction result)
         {
@@ -710,47 +710,47 @@ namespace CytaRel
 
         // Searches for the matching target production, such that later a
         // binary or unary operator is appended to this production.
-        protected void GetOperatorParentId(ABBSTConstants operatorId, out ABBSTConstants expressionId, out ABBSTConstants2 expressionSubId)
+        protected void GetOperatorParentId(ABBSTConstants operatorId, out ABBSTConstants expressionId, out ABBSTSubpatternConstants expressionSubId)
         {
             expressionId = 0;
-            expressionSubId = ABBSTConstants2.VARIABLE_STATEMENT__FB_INVOCATION;
+            expressionSubId = ABBSTSubpatternConstants.VARIABLE_STATEMENT__FB_INVOCATION;
             switch (operatorId)
             {
                 case ABBSTConstants.AMPERSAND      : 
                 case ABBSTConstants.STRING_AND     :
                     expressionId = ABBSTConstants.AND_EXPRESSION;
-                    expressionSubId = ABBSTConstants2.AND_EXPRESSION__RHS;
+                    expressionSubId = ABBSTSubpatternConstants.AND_EXPRESSION__RHS;
                     break;
                 case ABBSTConstants.EQUAL          :
                 case ABBSTConstants.NOTEQ          :
                     expressionId = ABBSTConstants.COMPARISON;
-                    expressionSubId = ABBSTConstants2.COMPARISON__RHS;
+                    expressionSubId = ABBSTSubpatternConstants.COMPARISON__RHS;
                     break;
                 case ABBSTConstants.GREATER        :
                 case ABBSTConstants.GROREQ         :
                 case ABBSTConstants.LESS           :
                 case ABBSTConstants.LSOREQ         :
                     expressionId = ABBSTConstants.EQU_EXPRESSION;
-                    expressionSubId = ABBSTConstants2.EQU_EXPRESSION__RHS;
+                    expressionSubId = ABBSTSubpatternConstants.EQU_EXPRESSION__RHS;
                     break;
                 case ABBSTConstants.PLUS           :
                 case ABBSTConstants.MINUS          :
                     expressionId = ABBSTConstants.ADD_EXPRESSION;
-                    expressionSubId = ABBSTConstants2.ADD_EXPRESSION__RHS;
+                    expressionSubId = ABBSTSubpatternConstants.ADD_EXPRESSION__RHS;
                     break;
                 case ABBSTConstants.ASTERISK       :
                 case ABBSTConstants.SLASH          :
                 case ABBSTConstants.STRING_MOD     :
                     expressionId = ABBSTConstants.TERM;
-                    expressionSubId = ABBSTConstants2.TERM__RHS;
+                    expressionSubId = ABBSTSubpatternConstants.TERM__RHS;
                     break;
                 case ABBSTConstants.STRING_OR      :
                     expressionId = ABBSTConstants.EXPRESSION;
-                    expressionSubId = ABBSTConstants2.EXPRESSION__RHS;
+                    expressionSubId = ABBSTSubpatternConstants.EXPRESSION__RHS;
                     break;
                 case ABBSTConstants.STRING_XOR     :
                     expressionId = ABBSTConstants.XOR_EXPRESSION;
-                    expressionSubId = ABBSTConstants2.XOR_EXPRESSION__RHS;
+                    expressionSubId = ABBSTSubpatternConstants.XOR_EXPRESSION__RHS;
                     break;
 
                 default:
