@@ -82,20 +82,20 @@ namespace CytaRel {
                 Parser.GetTokenizer ().Reset (streamReader);
                 // The current enabled state is saved and restored around the parse, so the library
                 // parse does not change the user's own setting.
-                bool temp = Problem.problems["E0346"].enabled;
+                bool e0346Enabled = Problem.problems["E0346"].enabled;
                 Problem.problems["E0346"].enabled = false; // turn off library versions of this error (can occur multiple times)                
                 INode newNode = Parser.Parse ((int) ABBSTConstants.START);
-                Problem.problems["E0346"].enabled = temp;
+                Problem.problems["E0346"].enabled = e0346Enabled;
                 newNode = compactor.Analyze (newNode);
                 clonerLinker.Analyze (newNode);
                 // The progress message is lengthened only while the library is analyzed, then set
                 // back.
-                string temp2 = progressHelper.progressMessage;
-                progressHelper.progressMessage = temp2 + " from library \"" + libLine.ToLower() + "\"";
+                string savedProgressMessage = progressHelper.progressMessage;
+                progressHelper.progressMessage = savedProgressMessage + " from library \"" + libLine.ToLower() + "\"";
                 // This recursion goes through the overridden Analyze. That entry requires the
                 // cloner-linker to be done, and the call above ensures it is.
                 newNode = Analyze (newNode);
-                progressHelper.progressMessage = temp2;
+                progressHelper.progressMessage = savedProgressMessage;
                 isInLibrary = false;
             } else {
                 addUniqueMessage("S0005", new Object[] {libLine, file});
@@ -151,10 +151,10 @@ namespace CytaRel {
             // local or global lookups below can find the symbol.
             foreach (i_VarListElem n in ((Extended_a_VarList) node.VarListDirect).AllVarListElems) {
                 if ((n is a_VarListElem)) {
-                    a_VarListElem nn = (a_VarListElem)n;
-                    string image = nn.SymbolicVariableDirect.Identifier.Image.ToLower();
-                    INode node2 = nn.VarListElem_S0Direct.VarListElem_S0_S0;
-                    IODetails details = (IODetails)node2.Values[0];                    
+                    a_VarListElem mappedElem = (a_VarListElem)n;
+                    string image = mappedElem.SymbolicVariableDirect.Identifier.Image.ToLower();
+                    INode address = mappedElem.VarListElem_S0Direct.VarListElem_S0_S0;
+                    IODetails details = (IODetails)address.Values[0];                    
                     if (inTypeDecl && inStructDecl) {
                         globalSymbolTable[lastTypeDeclName].localSymbols[image].symbol.AddValue(details);
                     } else if (!inPOU && !inStructDecl) {

@@ -297,41 +297,41 @@ namespace CytaRel {
         /// <param name="varListElem">CytaRel.Nodes.i_VarListElem object</param>
         private void CheckVarDeclComments(i_VarListElem varListElem) {
             Token token = null;
-            Token token1 = null;
+            Token trailingToken = null;
             if (varListElem is a_SymbolicVariable) {
                 token = ((a_SymbolicVariable)varListElem).Identifier;
-                token1 = ((a_SymbolicVariable)varListElem).Identifier;
+                trailingToken = ((a_SymbolicVariable)varListElem).Identifier;
             } else if (varListElem is a_VarListElem) {
                 token = ((a_VarListElem)varListElem).SymbolicVariableDirect.Identifier;
-                token1 = (Token)((a_VarListElem)varListElem).VarListElem_S0Direct.VarListElem_S0_S0;
+                trailingToken = (Token)((a_VarListElem)varListElem).VarListElem_S0Direct.VarListElem_S0_S0;
             }
-            if (token1 != null)
-                token1 = token1.Next;
+            if (trailingToken != null)
+                trailingToken = trailingToken.Next;
             string pre = "";
             bool location_is_set = false;
-            bool hasBlock = false;
-            bool hasBlock2 = false;
+            bool hasTrailingComment = false;
+            bool hasLeadingComment = false;
 
-            // Scan forward only to the end of the declaration's own line: a whitespace token with
-            // id 1028 that contains a newline ends the search, so a comment on the next line is
+            // Scan forward only to the end of the declaration's own line: a whitespace token that
+            // contains a newline ends the search, so a comment on the next line is
             // not taken as a trailing comment.
-            while (token1 != null && (token1.Id != (int) ABBSTConstants.WHITESPACE || !token1.Image.Contains("\n"))) {
-                if (token1 is t_SimpleCommentContents || token1 is t_NestedCommentContents) {
-                    pre = (pre + token1.Image);
+            while (trailingToken != null && (trailingToken.Id != (int) ABBSTConstants.WHITESPACE || !trailingToken.Image.Contains("\n"))) {
+                if (trailingToken is t_SimpleCommentContents || trailingToken is t_NestedCommentContents) {
+                    pre = (pre + trailingToken.Image);
                 }
-                if (token1 is t_Semicolon) {
+                if (trailingToken is t_Semicolon) {
                     location_is_set = true;
                 }
                 // A comma means another declaration follows on the same line, and an identifier
                 // after the semicolon starts the next declaration; comments past either point
                 // belong to that one.
-                if (token1 is t_Comma || (token1 is t_Identifier && location_is_set != false)) {
+                if (trailingToken is t_Comma || (trailingToken is t_Identifier && location_is_set != false)) {
                     break;
                 }
-                token1 = token1.Next;
+                trailingToken = trailingToken.Next;
             }
             if (pre.Length > 0) {
-                hasBlock = true;
+                hasTrailingComment = true;
                 // Runs of spaces, tabs and line breaks collapse to one space before measuring, so
                 // a comment padded with blanks still has to hold at least 10 visible characters
                 // after trimming.
@@ -340,8 +340,7 @@ namespace CytaRel {
                     addUniqueMessage("W0090c", varListElem);
                 }
             }
-            hasBlock2 = false;
-            if (!hasBlock) {
+            if (!hasTrailingComment) {
                 // Only when no trailing comment was found is the text directly in front of the
                 // declaration checked, starting from the token before the identifier and skipping
                 // one whitespace token.
@@ -366,7 +365,7 @@ namespace CytaRel {
                     token = token.Previous;
                 }
                 if (pre.Length > 0) {
-                    hasBlock2 = true;
+                    hasLeadingComment = true;
                     pre = System.Text.RegularExpressions.Regex.Replace(pre, "[ \t\n\r]+", " ");
                     if (pre.Trim().Length < 10) {
                         addUniqueMessage("W0090c", varListElem);
@@ -375,7 +374,7 @@ namespace CytaRel {
                 // The trailing and the leading comment both count as sufficient; W0090d is
                 // reported only when neither exists, while a comment that is too short gives
                 // W0090c instead.
-                if ((!hasBlock) && (!hasBlock2)) {
+                if ((!hasTrailingComment) && (!hasLeadingComment)) {
                     addUniqueMessage("W0090d", varListElem);
                 }
             }
@@ -453,11 +452,10 @@ namespace CytaRel {
                             }
                         }                        
                         if (varListElem is a_VarListElem) {
-                            a_VarListElem varListElem2 = (a_VarListElem)varListElem;
-                            INode varListElem_S0_S0 = varListElem2.VarListElem_S0Direct.VarListElem_S0_S0;
+                            INode address = ((a_VarListElem)varListElem).VarListElem_S0Direct.VarListElem_S0_S0;
                             // This assumes every a_VarListElem carries IODetails at that index;
                             // the cast throws if it does not.
-                            IODetails io = (IODetails)varListElem_S0_S0.Values[(inGraphicalPart)?1:0];
+                            IODetails io = (IODetails)address.Values[(inGraphicalPart)?1:0];
                             if (io.type == "R") { //  == REMOTE
                                 addUniqueMessage("M0070", varListElem);                            
                             }
@@ -475,9 +473,9 @@ namespace CytaRel {
                         if (!token.StartsWith("_tmp") && !token.StartsWith("_comment") && token != "_label_" && token != "_jumptarget_")
                             this.CheckVarDeclComments(varListElem);
                         if (varListElem is a_VarListElem) {
-                            a_SymbolicVariable var3 = ((a_VarListElem)varListElem).SymbolicVariableDirect;
-                            if (var3.Values.Count > 0 && var3.Values[0] is IODetails) {
-                                if (((IODetails)var3.Values[0]).type == "I") {
+                            a_SymbolicVariable symbolicVariable = ((a_VarListElem)varListElem).SymbolicVariableDirect;
+                            if (symbolicVariable.Values.Count > 0 && symbolicVariable.Values[0] is IODetails) {
+                                if (((IODetails)symbolicVariable.Values[0]).type == "I") {
                                     if (token.StartsWith("IS_")) {
                                         // These fields remember the last element of each kind
                                         // across all blocks of the current global list, and they
@@ -488,7 +486,7 @@ namespace CytaRel {
                                     }
                                     if (!token.StartsWith("I_") && !token.StartsWith("IS_"))
                                         addUniqueMessage("E0110a", varListElem);
-                                } else if (((IODetails)var3.Values[0]).type == "Q") {
+                                } else if (((IODetails)symbolicVariable.Values[0]).type == "Q") {
                                     if (token.StartsWith("OS_")) {
                                         this.hasSafeIO = varListElem;
                                     } else {

@@ -208,14 +208,13 @@ namespace CytaRel
                         addUniqueMessage("E0170a", assgmt);
                     }
                 }
-                INode n14 = assgmt;
                 // Only assignments whose ancestors carry these node ids record the pointer
                 // variable in rule170Table; dereferenced writes checked under E0170c must find
                 // their printed text there.
-                if (n14.Parent.Parent.Id == (int) ABBSTConstants.STATEMENT_LIST
-                    && (n14.Parent.Parent.Parent.Id == (int) ABBSTConstants.FUNCTION_DECLARATION
-                    || n14.Parent.Parent.Parent.Id == (int) ABBSTConstants.FUNCTION_BLOCK_DECLARATION
-                    || n14.Parent.Parent.Parent.Id == (int) ABBSTConstants.PROGRAM_DECLARATION))
+                if (assgmt.Parent.Parent.Id == (int) ABBSTConstants.STATEMENT_LIST
+                    && (assgmt.Parent.Parent.Parent.Id == (int) ABBSTConstants.FUNCTION_DECLARATION
+                    || assgmt.Parent.Parent.Parent.Id == (int) ABBSTConstants.FUNCTION_BLOCK_DECLARATION
+                    || assgmt.Parent.Parent.Parent.Id == (int) ABBSTConstants.PROGRAM_DECLARATION))
                 {
                     PrintAnalyzer printer = new PrintAnalyzer();
                     String varstr = printer.Print((INode)var);
