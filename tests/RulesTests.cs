@@ -105,10 +105,12 @@ namespace SCA.Tests
             // Kept: the literal divisor 2.0 and the guards r <> C_ZERO (line 28, used, so that IF
             // has no E0150a), n > 0, r >= 0.0 and r > 0.0. FB_Addr's guarded n had its address
             // taken on line 50. SQRT, LN, LOG and F_Real return REAL. 0.0 < r guards, 0.0 > r not.
+            // FB_Mirror: with the literal on the left only -1 > n guards the divisor.
             Assert.Equal(new[] {
                 "E0150a:18", "E0150a:19", "M0150b:22", "E0150c:25", "E0150c:26",
                 "E0150c:34", "W0280:34", "W0280:36", "E0150c:38", "W0280:38", "W0280:40",
-                "W0280:42", "R0002:50>52", "M0150d:52", "E0150c:62", "W0280:62", "W0280:65" },
+                "W0280:42", "R0002:50>52", "M0150d:52", "E0150c:62", "W0280:62", "W0280:65",
+                "E0150c:74", "E0150c:77", "E0150c:80", "E0150c:83" },
                 Findings(DataFile("reals"), "E0150a", "M0150b", "E0150c", "M0150d", "W0280"));
         }
 

@@ -100,7 +100,8 @@ namespace CytaRel {
 					break;
 				}
 				// x > c with c >= 0 means x > 0 in THEN. In ELSE, x <= c being false gives the
-				// same.
+				// same. With the literal on the left the test reads the other way round (c > x is
+				// x < c), so each bound below is mirrored for it.
 				if (
 					(ifentry.inThen && op is t_Greater || ifentry.inElse && op is t_Lsoreq) &&
 					(
@@ -109,8 +110,8 @@ namespace CytaRel {
 							(IsRealLiteral(rOperand) && GetRealLiteral(rOperand) >= 0)
 						)) ||
 						(IsSameTree(operation.UnaryExpression, rOperand) && (
-							(IsIntegerLiteral(lOperand) && GetIntegerLiteral(lOperand) >= 0) ||
-							(IsRealLiteral(lOperand) && GetRealLiteral(lOperand) >= 0)
+							(IsIntegerLiteral(lOperand) && GetIntegerLiteral(lOperand) <= 0) ||
+							(IsRealLiteral(lOperand) && GetRealLiteral(lOperand) <= 0)
 						))
 					)
 				) {
@@ -127,8 +128,8 @@ namespace CytaRel {
 							(IsRealLiteral(rOperand) && GetRealLiteral(rOperand) > 0)
 						)) ||
 						(IsSameTree(operation.UnaryExpression, rOperand) && (
-							(IsIntegerLiteral(lOperand) && GetIntegerLiteral(lOperand) > 0) ||
-							(IsRealLiteral(lOperand) && GetRealLiteral(lOperand) > 0)
+							(IsIntegerLiteral(lOperand) && GetIntegerLiteral(lOperand) < 0) ||
+							(IsRealLiteral(lOperand) && GetRealLiteral(lOperand) < 0)
 						))
 					)
 				) {
@@ -146,8 +147,8 @@ namespace CytaRel {
 							(IsRealLiteral(rOperand) && GetRealLiteral(rOperand) <= 0)
 						)) ||
 						(IsSameTree(operation.UnaryExpression, rOperand) && (
-							(IsIntegerLiteral(lOperand) && GetIntegerLiteral(lOperand) <= 0) ||
-							(IsRealLiteral(lOperand) && GetRealLiteral(lOperand) <= 0)
+							(IsIntegerLiteral(lOperand) && GetIntegerLiteral(lOperand) >= 0) ||
+							(IsRealLiteral(lOperand) && GetRealLiteral(lOperand) >= 0)
 						))
 					)
 				) {
@@ -164,8 +165,8 @@ namespace CytaRel {
 							(IsRealLiteral(rOperand) && GetRealLiteral(rOperand) < 0)
 						)) ||
 						(IsSameTree(operation.UnaryExpression, rOperand) && (
-							(IsIntegerLiteral(lOperand) && GetIntegerLiteral(lOperand) < 0) ||
-							(IsRealLiteral(lOperand) && GetRealLiteral(lOperand) < 0)
+							(IsIntegerLiteral(lOperand) && GetIntegerLiteral(lOperand) > 0) ||
+							(IsRealLiteral(lOperand) && GetRealLiteral(lOperand) > 0)
 						))
 					)
 				) {
