@@ -135,6 +135,12 @@ namespace SCA.Tests
                 Point frame = ((DrawingData)inst.graphicalLocation.Values[0]).ownPosition;
                 Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(frame.X - 1, frame.Y + 4).ToArgb());
             }
+
+            // The diagram fits the panel, so clearing the location repaints without scrolling.
+            int repaints = 0;
+            form.fbdControl.Invalidated += (sender, e) => repaints++;
+            form.fbdControl.ErrorLocation = null;
+            Assert.Equal(1, repaints);
         }
 
         [Fact]

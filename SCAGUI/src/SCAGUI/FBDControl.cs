@@ -42,9 +42,9 @@ namespace SCAGUI {
 					if (s.Height > Parent.ClientRectangle.Size.Height) {
 						DrawingData dd = (DrawingData) errorLocation.Values[0];
 						((Panel) Parent).AutoScrollPosition = new Point(0, dd.ownPosition.Y - 68);
-						Invalidate();
 					}
 				}
+				Invalidate();
 			}
 		}
 
