@@ -422,7 +422,6 @@ namespace SCAGUI
             if (diagram != null)
                 ShowDiagram((a_FunctionBlockDiagram)diagram);
             fbdControl.ErrorLocation = diagram == null ? null : msg.graphicalLocation;
-            fbdControl.Invalidate();
         }
 
         public Group GroupOf(RulesAnalyzerMessage msg)
